@@ -332,7 +332,7 @@ namespace TALVITOR.ExamClient
                     // Only the first processor instance is read.
                     break;
                 }
-                return strCpuID.Replace((char)58, (char)0);//返回CPU码。
+                return strCpuID.Replace(":", "");//返回CPU码。
             }
             catch
             {
@@ -423,7 +423,7 @@ namespace TALVITOR.ExamClient
             // The configured name list is indexed by the enum's integer value. If the list is
             // missing, too short, or holds an empty entry, the built-in names below are used
             // instead.
-            if (Program.lstSubjectType != null && Program.lstSubjectType.Count > (int)type)
+            if (Program.lstSubjectType != null && (int)type >= 0 && Program.lstSubjectType.Count > (int)type)
                 san = Program.lstSubjectType[(int)type];
             if (string.IsNullOrEmpty(san))
             {

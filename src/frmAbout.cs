@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TALVITOR.ExamClient.Forms;
-using CL.BLLClient;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace TALVITOR.ExamClient
@@ -89,6 +89,7 @@ namespace TALVITOR.ExamClient
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.BackgroundImage = Properties.Resources.aboutus;
             this.ClientSize = new System.Drawing.Size(444, 290);
             this.Controls.Add(this.lblHomePage);
             this.Controls.Add(this.lblClose);

@@ -11,12 +11,10 @@ using System.Reflection;
 using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 
-using TALVITOR.ExamClient.Resources;
 using TALVITOR.ExamClient.SerialCode;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.BLLClient;
 using TALVITOR.Utility;
-using TALVITOR.DAL;
 using TALVITOR.DBUtility;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -114,10 +112,9 @@ namespace TALVITOR.ExamClient
         // 获取模块图片
         private Bitmap GetTitleImage(int index, int type)
         {
-            System.Resources.ResourceManager cRM = new System.Resources.ResourceManager("TALVITOR.ExamClient.Properties.Resources", typeof(TALVITOR.ExamClient.Properties.Resources).Assembly);
-            // The image is looked up by the name "titleImage" plus the index, so each module index
+            // The image is looked up by the name "titlebutton" plus the index, so each module index
             // needs a matching resource.
-            return (Bitmap)cRM.GetObject("titleImage" + index.ToString());
+            return Properties.Resources.ResourceManager.GetObject("titlebutton" + index.ToString()) as Bitmap;
         }
 
         // 获取模块标题
@@ -335,6 +332,8 @@ namespace TALVITOR.ExamClient
                         panMyCenter.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom)
                                     | AnchorStyles.Left)
                                     | AnchorStyles.Right));
+                        panMyCenter.StartTest += delegate { ShowPanelInExamPanel(10, panMyCenter.SelectedChapterId.ToString()); };
+                        panMyCenter.RememberClick += delegate { ShowPanelInExamPanel(11, string.Empty); };
                     }
                     c = panMyCenter;
                     // 习题中心
@@ -423,6 +422,32 @@ namespace TALVITOR.ExamClient
                     break;
                 case 9: // 字体
                     SetSubjectFont();
+                    break;
+                case 10: // 章节练习, from the practice centre; para = the chapter id, "0" = where the last practice stopped
+                    if (panTest == null)
+                    {
+                        panTest = new TestPanel();
+                        panExam.Controls.Add(panTest);
+                        panTest.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                        panTest.Size = panExam.Size;
+                        panTest.BackButtonClick += delegate { ShowPanelInExamPanel(1, string.Empty); };
+                    }
+                    c = panTest;
+                    panTest.LoadChapter(_curCourseId, _curCourseType, false);
+                    if (TypeConvert.ToInt(para) > 0)
+                        panTest.LoadTestHistory(TypeConvert.ToInt(para), 0);
+                    else
+                        panTest.LoadTestHistory();
+                    break;
+                case 11: // 我的记忆, from the practice centre
+                    if (panRemember == null)
+                    {
+                        panRemember = new SelectSubjectPanel(2);
+                        panExam.Controls.Add(panRemember);
+                        panRemember.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                    }
+                    c = panRemember;
+                    panRemember.RefreshData(_curCourseId, _curCourseType);
                     break;
             }
 

@@ -6,14 +6,13 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CL.BLLClient;
-using CL.DAL;
-using CL.DBUtility;
+using TALVITOR.BLLClient;
+using TALVITOR.DBUtility;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Properties;
 using TALVITOR.ExamClient.Subject;
-using CL.Utility;
+using TALVITOR.Utility;
 namespace TALVITOR.ExamClient
 {
     public partial class frmMain : BaseMainForm
@@ -634,7 +633,7 @@ namespace TALVITOR.ExamClient
                         this.Invoke(new EventHandler(delegate(object sender, EventArgs e)
                         {
                             AppFun.ShowInformationMessage("题库文字、声音、图片下载并完成",
-                                "完成下载", DialogResult.OK);
+                                "完成下载");
                         }));
                     }
                     catch

@@ -10,11 +10,9 @@ using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.BLLClient;
 using TALVITOR.DBUtility;
 using TALVITOR.Utility;
-using TALVITOR.Entity.Exam;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Subject;
-using TALVITOR.ExamClient.SQLite;
 
 
 namespace TALVITOR.ExamClient
@@ -56,11 +54,11 @@ namespace TALVITOR.ExamClient
                             // what ends the loop once all rows are done. If a row's download
                             // throws, the flag stays set and the catch below ends this worker.
                             dr[ClientDataExchange.FieldDownloadFullInfoFlag] = string.Empty;
-                            // Marshals onto the UI thread and blocks until it runs; the delegate
-                            // body is empty.
+                            // Marshals onto the UI thread and blocks until it runs: the progress
+                            // dialog counts the question off its chapter.
                             Invoke(new EventHandler(delegate
                             {
-                         
+                                if (waitform_process != null && !waitform_process.IsDisposed) waitform_process.DownloadSubjectSuccess(chapterId);
                             }));
                         }
                     }
@@ -282,6 +280,8 @@ namespace TALVITOR.ExamClient
 					{
 						BuildMenuItem(0,"使用反馈",url,Properties.Resources.Bubble6);
 					}
+                    BuildMenuItem(0, "清除缓存数据", "ClearCache", Properties.Resources.btnclear);
+                    BuildMenuItem(0, "关于", "AboutBox", Properties.Resources.Globe);
                 
 				}
 				else

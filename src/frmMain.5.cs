@@ -9,7 +9,6 @@ using System.Threading;
 using System.Net.Sockets;
 using ComponentFactory.Krypton.Toolkit;
 
-using TALVITOR.DAL;
 using TALVITOR.Utility;
 using TALVITOR.BLLClient;
 using TALVITOR.DBUtility;
@@ -208,13 +207,13 @@ namespace TALVITOR.ExamClient
                         switch (TypeConvert.ToInt(dr["LastPoint"]))
                         {
                             case 1:
-                                lblFlagOfSimulation.Image = (Image)File.Icon_Trend_Up.Clone();
+                                lblFlagOfSimulation.Image = (Image)TrendIcons.Icon_Trend_Up.Clone();
                                 break;
                             case 2:
-                                lblFlagOfSimulation.Image = (Image)File.Icon_Trend_Down.Clone();
+                                lblFlagOfSimulation.Image = (Image)TrendIcons.Icon_Trend_Down.Clone();
                                 break;
                             default:
-                                lblFlagOfSimulation.Image = (Image)File.Icon_Trend.Clone();
+                                lblFlagOfSimulation.Image = (Image)TrendIcons.Icon_Trend.Clone();
                                 break;
                         }
                         lblFlagOfSimulation.Tag = dr["UserId"];
@@ -772,17 +771,25 @@ namespace TALVITOR.ExamClient
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A Retry result closes without confirmation, which is used for restarts.
-            if (this.DialogResult == System.Windows.Forms.DialogResult.Retry) return;
-
-            // Closing is blocked while the question download runs, so the update is not cut off.
-            if (this.downloadingSubject)
+            if (this.DialogResult != System.Windows.Forms.DialogResult.Retry)
             {
-                AppFun.ShowErrorMessage("程序正在后台升级试题，请稍后再关闭程序", this.Text);
-                e.Cancel = true;
+                // Closing is blocked while the question download runs, so the update is not cut off.
+                if (this.downloadingSubject)
+                {
+                    AppFun.ShowErrorMessage("程序正在后台升级试题，请稍后再关闭程序", this.Text);
+                    e.Cancel = true;
+                }
+                else if (AppFun.ShowQuestionMessage("关闭【" + this.Text + "】程序吗？", this.Text) != System.Windows.Forms.DialogResult.Yes)
+                {//关闭确认
+                    e.Cancel = true;
+                }
             }
-            else if (AppFun.ShowQuestionMessage("关闭【" + this.Text + "】程序吗？", this.Text) != System.Windows.Forms.DialogResult.Yes)
-            {//关闭确认
-                e.Cancel = true;
+            if (e.Cancel) return;
+            // The timers would otherwise go on invoking into the closed form.
+            isformclosing = true;
+            foreach (System.Threading.Timer t in new System.Threading.Timer[] { t_checknet, t_upload, t_checkmessage, t_checkphonead })
+            {
+                if (t != null) t.Dispose();
             }
         }
         private void frmMain_Resize(object sender, EventArgs e)

@@ -7,16 +7,12 @@ using System.Windows.Forms;
 using System.Security.Principal;
 using System.Security.AccessControl;
 
-using CL.Utility;
-using CL.DBUtility;
-using CL.DAL;
-using CL.BLLClient;
+using TALVITOR.Utility;
+using TALVITOR.DBUtility;
+using TALVITOR.BLLClient;
 using TALVITOR.Entity;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.ExamClient.Controls;
-using TALVITOR.ExamClient.Config;
-using TALVITOR.ExamClient.Things;
 using ICSharpCode.SharpZipLib.Zip;
 
 using System.Management;

@@ -8,7 +8,6 @@ using TALVITOR.Entity;
 using TALVITOR.Utility;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Properties;
-using TALVITOR.Entity.Exam;
 using Newtonsoft.Json;
 using Krypton = ComponentFactory.Krypton;
 
@@ -29,7 +28,7 @@ namespace TALVITOR.ExamClient
             }
             catch
             {
-                AppFun.ShowErrorMessage("操作失败", "软件启动失败,可能是数据库未安装或服务器配置不正确。");
+                AppFun.ShowErrorMessage("软件启动失败,可能是数据库未安装或服务器配置不正确。", "操作失败");
             }
 
         }

@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
-using CL.Utility;
-using CL.BLLClient;
+using TALVITOR.Utility;
+using TALVITOR.BLLClient;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Common;
 

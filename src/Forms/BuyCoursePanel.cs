@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CL.Utility;
+using TALVITOR.Utility;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -64,11 +64,11 @@ namespace TALVITOR.ExamClient.Forms
                 if (row["courseImage"] == DBNull.Value)
                 {
                     // A new Random per row seeds from the clock, so rows built in quick succession
-                    // often get the same placeholder out of ckimg0..ckimg4 (Next's upper bound 5
+                    // often get the same placeholder out of coursetitle0..coursetitle4 (Next's upper bound 5
                     // is exclusive).
                     Random r = new Random();
                     int n = r.Next(0, 5);
-                    img = (Image)Properties.Resources.ResourceManager.GetObject("ckimg" + n.ToString());
+                    img = (Image)Properties.Resources.ResourceManager.GetObject("coursetitle" + n.ToString());
                     // Draws straight onto the image the resource manager returned, so the text
                     // lands on that bitmap rather than on a separate copy.
                     DrawImageText(img, TypeConvert.ToString(row["courseName"]));

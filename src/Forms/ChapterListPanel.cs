@@ -1,7 +1,7 @@
 using System;
 using ComponentFactory.Krypton.Toolkit;
 using System.Drawing;
-using CL.Utility;
+using TALVITOR.Utility;
 using System.Data;
 using System.Windows.Forms;
 

@@ -7,9 +7,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
-using CL.Utility;
-using CL.DBUtility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
+using TALVITOR.DBUtility;
 using TALVITOR.Entity;
 
 namespace TALVITOR.ExamClient.Forms
@@ -156,7 +156,7 @@ namespace TALVITOR.ExamClient.Forms
             // A course change, or a stored district that differs from the one in the label Tag,
             // needs a full tree rebuild. Otherwise only the counts are refreshed and the subject
             // list is reloaded.
-            if (_courseid != courseId || (lblDistrict.Tag != null && lblDistrict.Tag.ToString() != CusSettingHelper.GetSettingValue("communitydistrict")))
+            if (_courseid != courseId || (lblDistrict.Tag != null && lblDistrict.Tag.ToString() != CusSettingHelper.GetSettingValue("district")))
             {
                 this.LoadChapter(courseId, courseType, false);
             }
@@ -200,7 +200,7 @@ namespace TALVITOR.ExamClient.Forms
             string filter = string.Empty;
             if (dalHelper.ExistDistrictInCourse(courseId))
             {
-                string districtCode = CusSettingHelper.GetSettingValue("communitydistrict");
+                string districtCode = CusSettingHelper.GetSettingValue("district");
                 // An empty setting falls back to the default district. In that case no district
                 // filter is added.
                 if (districtCode.Length == 0)
@@ -487,7 +487,7 @@ namespace TALVITOR.ExamClient.Forms
             if (dt.Rows.Count == 0)
                 return;
             DataRow dr = dt.Rows[0];
-            txtSubjectContext.Text = VariableHelper.DecryptToString(dr["ccontext"]) + ("\n答案：" + VariableHelper.DecryptToString(dr["canswer"]));
+            txtSubjectContext.Text = VariableHelper.DecryptToString(dr["Title"]) + ("\n答案：" + VariableHelper.DecryptToString(dr["Answer"]));
             txtSubjectContext.Tag = iSubjectId;
         }
 

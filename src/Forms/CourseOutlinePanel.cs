@@ -67,7 +67,7 @@ namespace TALVITOR.ExamClient.Forms
             bool hasDistrict = dalHelper.ExistDistrictInCourseOutline(courseId);
             if (hasDistrict)
             {
-                string districtid = CusSettingHelper.GetSettingValue("SchoolDistrict");
+                string districtid = CusSettingHelper.GetSettingValue("district");
                 // An empty setting is treated as "0", which means no region filter, though the
                 // region panel still shows.
                 if (districtid.Length == 0)
@@ -247,7 +247,7 @@ namespace TALVITOR.ExamClient.Forms
                 // it.
                 this.BringToFront();
                 btnScreen.Text = "取消全屏";
-                btnScreen.Tag = "cancelscreen";
+                btnScreen.Tag = "btncancelscreen";
                 btnScreen.Values.Image = Properties.Resources.cancelscreen;
             }
             else
@@ -324,7 +324,7 @@ namespace TALVITOR.ExamClient.Forms
                 // so the first or last page stays where it is.
                 if (toTitle.Length > 0)
                 {
-                    DataRow[] rows = tblOutline.Select("TitleName='" + toTitle + "'");
+                    DataRow[] rows = tblOutline.Select("TitleNo='" + toTitle.Replace("'", "''") + "'");
                     TreeNode node = tlOutline.FindTreeNode(rows[0]["OutlineId"].ToString());
                     if (node != null)
                         tlOutline.SelectedNode = node;
@@ -388,8 +388,8 @@ namespace TALVITOR.ExamClient.Forms
         }
 
         /// <summary>
-        /// Status 0 uses the Tag as the resource name, 1 (hover) appends "_m" and 2 (pressed)
-        /// appends "_d". An empty Tag or a missing resource leaves the current image unchanged.
+        /// Status 0 uses the Tag as the resource name, 1 (hover) appends "_hover" and 2 (pressed)
+        /// appends "_active". An empty Tag or a missing resource leaves the current image unchanged.
         /// </summary>
         private void SetButtonImage(object sender, int status)
         {
@@ -401,11 +401,11 @@ namespace TALVITOR.ExamClient.Forms
                 if (name.Length == 0) return;
                 if (status == 1)
                 {
-                    name += "_m";
+                    name += "_hover";
                 }
                 else if (status == 2)
                 {
-                    name += "_d";
+                    name += "_active";
                 }
                 Image res = Properties.Resources.ResourceManager.GetObject(name) as Image;
                 if (res == null) return;

@@ -4,9 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using CL.BLLClient;
-using CL.DBUtility;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.DBUtility;
+using TALVITOR.Utility;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace TALVITOR.ExamClient.Forms

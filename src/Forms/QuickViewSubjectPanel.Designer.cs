@@ -363,7 +363,7 @@ namespace TALVITOR.ExamClient.Forms
             string wipSql = string.Empty;
             if (this.dalHelper.ExistDistrictInCourse(courseId))
             {
-                str2 = TALVITOR.BLLClient.CusSettingHelper.GetSettingValue("current_integrated_city_code");
+                str2 = TALVITOR.BLLClient.CusSettingHelper.GetSettingValue("district");
                 if (str2.Length == 0)
                 {
                     str2 = "000000";
@@ -840,7 +840,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             if (html.IndexOf("src=") != -1)
             {
-                html = html.Replace("src=", "src=\"" + System.IO.Path.Combine(TALVITOR.Utility.FileHelper.GetCurrentDirectory(), @"File\UploadImage\QuestionImage\").Replace(@"\", @"/"));
+                html = html.Replace("src=\"", "src=\"" + System.IO.Path.Combine(TALVITOR.Utility.FileHelper.GetCurrentDirectory(), @"File\UploadImage\QuestionImage\").Replace(@"\", @"/"));
             }
             return html;
         }

@@ -102,8 +102,10 @@ namespace TALVITOR.ExamClient.Forms
             // course changed or the saved district differs from the one last shown. Otherwise only
             // the chapter counts and the question list are refreshed, so the chapter selection is
             // kept.
+            string savedDistrict = CusSettingHelper.GetSettingValue("district");
+            if (savedDistrict.Length == 0) savedDistrict = "所有";
             if(_courseid!=courseId||
-                (lblDistrict.Tag!=null&&lblDistrict.Tag.ToString()!=CusSettingHelper.GetSettingValue("district")))
+                (lblDistrict.Tag!=null&&lblDistrict.Tag.ToString()!=savedDistrict))
                 LoadChapter(courseId, courseType,false);
             else
             {
@@ -180,6 +182,8 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 return; 
             }
+            tblChapter.Columns.Add("ChapterID", typeof(int), "gcchapterid");
+            tblChapter.Columns.Add("ChapterName", typeof(string), "gcchaptername");
             tlChapterList.FillChapterList(tblChapter);
             // A full reload always lands on the list view, even if a practice view was open.
             if(showpanel >= 1)
@@ -209,9 +213,8 @@ namespace TALVITOR.ExamClient.Forms
             {
                 keyRow = "tplayed.ctype='0'";
             }
-            // keyRow is only non-empty on the list view. Every condition below is prefixed with
-            // it.
-            string rowFilter = keyRow + " and gcchapterid.igcurseid=" + _courseid.ToString();
+            // keyRow is only non-empty on the list view, where it starts the filter.
+            string rowFilter = keyRow + (keyRow.Length > 0 ? " and " : "") + "gcchapterid.igcurseid=" + _courseid.ToString();
 
             if (chapterId > 0)
             {
@@ -219,7 +222,7 @@ namespace TALVITOR.ExamClient.Forms
                 if (row == null) return;
                 // Collects the given chapter and every chapter whose chain contains its
                 // ichapterid, so a parent chapter lists the questions of its sub-chapters. For
-                // example, ids 12, 15 and 16 give "cchapterids='12,15,16'".
+                // example, ids 12, 15 and 16 give "gcchapterid.gcchapterid in (12,15,16)".
                 DataTable dtc = dalHelper.LoadCourseChapter(_courseid, TypeConvert.ToInt(row["pintid"]), false,
                     "(chchains like '%," + row["ichapterid"].ToString() + ",%')");
                 if(dtc.Rows.Count>0)
@@ -228,18 +231,18 @@ namespace TALVITOR.ExamClient.Forms
                     foreach(DataRow r in dtc.Rows)
                     {
                         if (s.Length > 0) s.Append(",");
-                        s.Append(r["gcchapterid"].ToString());
+                        s.Append(r["ChapterID"].ToString());
                     }
-                    rowFilter = keyRow + "(cchapterids='" + s.ToString() + "')";
+                    rowFilter = keyRow + (keyRow.Length > 0 ? " and " : "") + "(gcchapterid.gcchapterid in (" + s.ToString() + "))";
                 }
                 else
-                    rowFilter = keyRow + "(cchapterids='" + chapterId.ToString();
+                    rowFilter = keyRow + (keyRow.Length > 0 ? " and " : "") + "(gcchapterid.gcchapterid in (" + chapterId.ToString() + "))";
             }
 
             if (_coursetype == 0)
             {
-                rowFilter += " and " + keyRow + " and gcchapterid.igcurseid=" + _courseid.ToString() + " and " +
-                    dalHelper.GetBooleanValueInSql(true) + ")";
+                rowFilter += " and gcchapterid.igcurseid=" + _courseid.ToString() + " and " +
+                    dalHelper.GetBooleanValueInSql(true);
             }
             rowFilter += " and ";
             if (_selectType == 0)
@@ -247,33 +250,33 @@ namespace TALVITOR.ExamClient.Forms
                 if (rbErrStatus0.Checked)
                {
                     if (rbErrCount0.Checked)
-                        rowFilter = rowFilter + keyRow + "itotalcount>0";
+                        rowFilter = rowFilter + "itotalcount>0";
                     else if (rbErrCount1.Checked)
-                        rowFilter = rowFilter + keyRow + "itotalcount=1";
+                        rowFilter = rowFilter + "itotalcount=1";
                     else if (rbErrCount2.Checked)
-                        rowFilter = rowFilter + keyRow + "itotalcount=2";
+                        rowFilter = rowFilter + "itotalcount=2";
                     else if (rbErrCount3.Checked)
-                        rowFilter = rowFilter + keyRow + "itotalcount>2";
+                        rowFilter = rowFilter + "itotalcount>2";
                 }
                 else
                {
                     if (rbErrCount0.Checked)
-                        rowFilter = rowFilter + keyRow + "iwrong>0";
+                        rowFilter = rowFilter + "iwrong>0";
                     else if (rbErrCount1.Checked)
-                        rowFilter = rowFilter + keyRow + "iwrong is null or iwrong=0";
+                        rowFilter = rowFilter + "(iwrong is null or iwrong=0)";
                     else if (rbErrCount2.Checked)
-                        rowFilter = rowFilter + keyRow + "(iwrong>=(itotalcount-2) and iwrong<itotalcount)";
+                        rowFilter = rowFilter + "(iwrong>=(itotalcount-2) and iwrong<itotalcount)";
                     else if (rbErrCount3.Checked)
-                        rowFilter = rowFilter + keyRow + "(iwrong<(itotalcount-2) and iwrong<itotalcount and iwrong is not null and iwrong>0)";
+                        rowFilter = rowFilter + "(iwrong<(itotalcount-2) and iwrong<itotalcount and iwrong is not null and iwrong>0)";
                 }
             }
             else if(_selectType == 1)
             {
-                rowFilter = rowFilter + keyRow + "iscollection=" + dalHelper.GetBooleanValueInSql(true);
+                rowFilter = rowFilter + "iscollection=" + dalHelper.GetBooleanValueInSql(true);
             }
             else if (_selectType == 2)
             {
-                rowFilter = rowFilter + keyRow + "iskeep=" + dalHelper.GetBooleanValueInSql(true);
+                rowFilter = rowFilter + "iskeep=" + dalHelper.GetBooleanValueInSql(true);
             }
             // Processes pending window messages before the query. Other handlers, such as a click
             // or a chapter change, can run here and re-enter this method.
@@ -328,15 +331,15 @@ namespace TALVITOR.ExamClient.Forms
                         }
                     }
                     if(sb.Length>0)
-                        rowFilter = rowFilter + "tsubject.isubjectid in (" + sb.ToString()+ ")";
+                        rowFilter = rowFilter + " and tsubject.isubjectid in (" + sb.ToString()+ ")";
                 }
                 else if(showpanel==3)
                 {
                     // View 3 narrows the load to the grid's current row.
                     if (grid.CurrentRow != null && grid.CurrentRow.Index >= 0)
-                        rowFilter += "tsubject.isubjectid=" + grid["isubjectid", grid.CurrentRow.Index].Value.ToString();
+                        rowFilter += " and tsubject.isubjectid=" + grid["isubjectid", grid.CurrentRow.Index].Value.ToString();
                 }
-                subjectShowPanel1.LoadSubjects(rowFilter + " order by isnull(gsubject.ctype,0),gsubject.iorder,tplayed.danswerdate");
+                subjectShowPanel1.LoadSubjects(rowFilter + " order by ifnull(gsubject.ctype,0),gsubject.iorder,tplayed.danswerdate");
                 SetShowAnswerButtonStatus();
             }
 
@@ -354,8 +357,8 @@ namespace TALVITOR.ExamClient.Forms
             DataRow row = dt.Rows[0];
             // Line breaks are turned into <br> because the HtmlLabel ignores plain newlines. The
             // title and the explanation are separated by one break.
-            htmSubjectContext.Text = VariableHelper.DecryptToString(row["ctitle"]).Replace("\r\n", "<br>")
-                + "<br>" + VariableHelper.DecryptToString(row["cjiexicontext"]).Replace("\r\n", "<br>");
+            htmSubjectContext.Text = VariableHelper.DecryptToString(row["Title"]).Replace("\r\n", "<br>")
+                + "<br>" + VariableHelper.DecryptToString(row["Description"]).Replace("\r\n", "<br>");
             htmSubjectContext.Tag = subjectid;
         }
 
@@ -467,7 +470,7 @@ namespace TALVITOR.ExamClient.Forms
             this.Size = mainForm.Size;
             this.BringToFront();
             lnkScreen.Text = "退出";
-            lnkScreen.Tag = "cancelscreen";
+            lnkScreen.Tag = "btncancelscreen";
             lnkScreen.Values.Image = Resources.cancelscreen;
         }
 
@@ -776,7 +779,7 @@ namespace TALVITOR.ExamClient.Forms
 
         /// <summary>
         /// Status 0 is normal, 1 hover and 2 pressed. The image is looked up by the button's Tag
-        /// plus "", "_deep" or "_deep2", for example "btnprint_deep2". A missing Tag or resource
+        /// plus "", "_hover" or "_active", for example "btnprint_active". A missing Tag or resource
         /// leaves the image unchanged.
         /// </summary>
         private void SetButtonImage(object sender,int status)
@@ -790,9 +793,9 @@ namespace TALVITOR.ExamClient.Forms
                 if (status != 0)
                 {
                     if (status == 1)
-                        imgname += "_deep";
+                        imgname += "_hover";
                     else if (status == 2)
-                        imgname += "_deep2";
+                        imgname += "_active";
                 }
                 var img = Resources.ResourceManager.GetObject(imgname) as Image;
                 if (img == null) return;

@@ -48,7 +48,7 @@ namespace TALVITOR.ExamClient.Forms
             //2012-11-22加载地区限制
             if (dalHelper.ExistDistrictInCourse(courseId))
             {
-                string district = CusSettingHelper.GetSettingValue("DistrictName");
+                string district = CusSettingHelper.GetSettingValue("district");
                 if (district.Length == 0)
                     district = "全国";
                 // An empty DistrictName setting is treated as "全国", which adds no district clause.
@@ -107,8 +107,8 @@ namespace TALVITOR.ExamClient.Forms
             {
                 tlChapterList.SelectedIndex = 0;
             }
-            // The list is loaded again here after selecting index 0.
-            LoadPaperListNoExam();
+            // The list of the checked tab is loaded again here after selecting index 0.
+            if (chkDo.Checked) LoadPaperListNoExam(); else LoadPaperListExamed();
         }
 
         private void LoadPaperListNoExam()
@@ -430,7 +430,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 string tag = TypeConvert.ToString(lnk.Tag);
                 // A control with no Tag keeps its designer image. Otherwise the resource name is
-                // the Tag, or the Tag plus "_h" for hover or "_d" for pressed.
+                // the Tag, or the Tag plus "_hover" for hover or "_active" for pressed.
                 if (tag.Length == 0)
                     return;
                 switch (status)
@@ -438,10 +438,10 @@ namespace TALVITOR.ExamClient.Forms
                     case 0:
                         break;
                     case 1:
-                        tag += "_h";
+                        tag += "_hover";
                         break;
                     case 2:
-                        tag += "_d";
+                        tag += "_active";
                         break;
                 }
                 Image img = Properties.Resources.ResourceManager.GetObject(tag) as Image;

@@ -99,7 +99,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 for (int i = startindex; i <= endindex; i++)
                 {
-                    SubjectShowItem item = subjectList.AddSubjectItem(TypeConvert.ToInt(tblList.Rows[i]["subjectId"]), i);
+                    SubjectShowItem item = subjectList.AddSubjectItem(TypeConvert.ToInt(tblList.Rows[i]["sj_id"]), i);
                     item.MyAnswer = TypeConvert.ToString(tblList.Rows[i]["MyAnswer"]);
                 }
             }

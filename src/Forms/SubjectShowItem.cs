@@ -193,7 +193,7 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     // In list mode during a test, text-type questions hide the show-answer button.
                     // Other types drop the finish button and show the show-answer button instead.
-                    // Every answer control is re-enabled in all cases.
+                    // Answer controls are re-enabled unless the item is in View mode or finished.
                     if (_showtime == SubjectShowTime.Test && (_subjectType == SubjectType.Text || _subjectType == SubjectType.Memo || _subjectType == SubjectType.SingleText))
                     {
                         if (btnShowAnswer != null)
@@ -220,7 +220,7 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     foreach (Control c in lstAnswer)
                     {
-                        c.Enabled = true;
+                        c.Enabled = _showtime != SubjectShowTime.View && !_finish;
                     }
                 }
             }
@@ -335,6 +335,7 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     _showtime = value;
                     BuildFunctionButton();
+                    RefreshControls();
                     // The switch is done only when the first control's Enabled state disagrees
                     // with the new mode. In View mode, checked multi-choice options stay enabled
                     // but locked, and unchecked ones are disabled.
@@ -590,8 +591,9 @@ namespace TALVITOR.ExamClient.Forms
             btn.OverrideFocus.Content.DrawFocus = InheritBool.False;
             // When a "<caption>_active" image exists, the button is drawn as images only.
             // Otherwise the caption text shows, for example "A.".
-            Image img = Resources.ResourceManager.GetObject(caption) as Image;
-            Image imgchk = Resources.ResourceManager.GetObject(caption + "_active") as Image;
+            string imgName = caption == "正确" ? "YES" : caption == "错误" ? "NO" : caption;
+            Image img = Resources.ResourceManager.GetObject(imgName) as Image;
+            Image imgchk = Resources.ResourceManager.GetObject(imgName + "_active") as Image;
             if (imgchk != null)
             {
                 btn.StateCommon.Back.Draw = InheritBool.False;
@@ -1016,7 +1018,7 @@ namespace TALVITOR.ExamClient.Forms
             btnShowAnswer.Location = new Point(-100, -100);
             btnShowAnswer.Name = "btnShowAnswer";
             btnShowAnswer.Size = new Size(88, 32);
-            SetButtonProperty(btnShowAnswer, "btnShowAnswer");
+            SetButtonProperty(btnShowAnswer, "btnshowanswer");
             btnShowAnswer.TabIndex = 0;
             btnShowAnswer.Values.Text = _showAnswer ? "显示答案" : "显示说明";
             btnShowAnswer.Click += btnFun_Click;
@@ -1027,7 +1029,7 @@ namespace TALVITOR.ExamClient.Forms
             btnWriteLog.Location = new Point(-100, -100);
             btnWriteLog.Name = "btnWriteLog";
             btnWriteLog.Size = new Size(67, 32);
-            SetButtonProperty(btnWriteLog, "btnMynote");
+            SetButtonProperty(btnWriteLog, "btnwritenote");
             btnWriteLog.TabIndex = 2;
             btnWriteLog.Values.Text = "笔记";
             btnWriteLog.Click += btnFun_Click;
@@ -1038,7 +1040,7 @@ namespace TALVITOR.ExamClient.Forms
             btnCollect.Location = new Point(-100, -100);
             btnCollect.Name = "btnCollect";
             btnCollect.Size = new Size(88, 32);
-            SetButtonProperty(btnCollect, "btnSave");
+            SetButtonProperty(btnCollect, "btncollect");
             btnCollect.TabIndex = 4;
             btnCollect.Values.Text = _collectSubject ? "重做本题" : "收藏本题";
             btnCollect.Click += btnFun_Click;
@@ -1049,7 +1051,7 @@ namespace TALVITOR.ExamClient.Forms
             btnErrorRecovery.Location = new Point(-100, -100);
             btnErrorRecovery.Name = "btnErrorRecovery";
             btnErrorRecovery.Size = new Size(67, 32);
-            SetButtonProperty(btnErrorRecovery, "btnError");
+            SetButtonProperty(btnErrorRecovery, "btnwriteerror");
             btnErrorRecovery.TabIndex = 5;
             btnErrorRecovery.Values.Text = "报错";
             btnErrorRecovery.Click += btnFun_Click;
@@ -1330,6 +1332,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             else
             {
+                _finish = true;
                 if (_showSingleItem)
                 {
                     DoShowAnswer();

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.DBUtility;
-using TALVITOR.DAL;
 using TALVITOR.Entity;
 using TALVITOR.BLLClient;
 using TALVITOR.Utility;
@@ -559,7 +558,7 @@ namespace TALVITOR.ExamClient.Forms
 
                 // In single test mode, answers to types other than Check are left to AnswerFinish.
                 // Here the row is updated only for the other modes and for Check.
-                if (_showtime != SubjectShowTime.Test || !_isSingleModle || item.SubjectType == 0 || item.SubjectType == SubjectType.Check)
+                if (_showtime != SubjectShowTime.Test || !_isSingleModle || item.SubjectType == SubjectType.None || item.SubjectType == SubjectType.Check)
                 {
                     DataRow dr = this.tblList.Rows.Find(item.SubjectId);
                     if (dr != null)
@@ -751,10 +750,9 @@ namespace TALVITOR.ExamClient.Forms
         /// </summary>
         public void MoveNextSubject(bool checkGridFocused)
         {
+            if (dvList == null || _curSubjectIndex >= dvList.Count - 1) return;
             try
             {
-                // Moving past the first or last question throws, and the exception is swallowed
-                // here on purpose.
                 FetchSubjectByIndex(_curSubjectIndex + 1, true);
             }
             catch
@@ -767,6 +765,7 @@ namespace TALVITOR.ExamClient.Forms
         /// </summary>
         public void MovePreSubject(bool checkGridFocused)
         {
+            if (_curSubjectIndex <= 0) return;
             try
             {
                 FetchSubjectByIndex(_curSubjectIndex - 1, true);
@@ -861,11 +860,11 @@ namespace TALVITOR.ExamClient.Forms
         public void ShowHadDoneLastSubject()
         {
             int findIndex = 0;
-            if (tblList == null)
+            if (dvList == null)
             {
                 return;
             }
-            foreach (DataRow dr in tblList.Rows)
+            foreach (DataRowView dr in dvList)
             {
                 string tmpAnswer = TypeConvert.ToString(dr["ds_students_answer"]);
                 if (tmpAnswer.Length == 0)
@@ -882,7 +881,7 @@ namespace TALVITOR.ExamClient.Forms
         public void FindSubjectAndShowBySubjectId(int subjectId)
         {
             int findIndex = 0;
-            foreach (DataRow dr in tblList.Rows)
+            foreach (DataRowView dr in dvList)
             {
                 int tmpid = TypeConvert.ToInt(dr["sj_id"]);
                 if (tmpid == subjectId)
@@ -899,7 +898,7 @@ namespace TALVITOR.ExamClient.Forms
         /// <param name="subjectIndex"></param>
         public void FindSubjectAndShow(int subjectIndex)
         {
-            if (tblList.Rows.Count <= subjectIndex)
+            if (dvList == null || dvList.Count <= subjectIndex)
             {
                 return;
             }
@@ -912,10 +911,10 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 // Splits a global index into a page and an in-page position. For example, index 23
                 // with 10 per page gives page 2, position 3.
-                if (_pageSize > 0 && _pageSize < tblList.Rows.Count)
+                if (_tmpPageSize > 0 && _tmpPageSize < dvList.Count)
                 {
-                    int ps = subjectIndex / _pageSize;
-                    subjectIndex = subjectIndex % _pageSize;
+                    int ps = subjectIndex / _tmpPageSize;
+                    subjectIndex = subjectIndex % _tmpPageSize;
 
 
                     //一般会自动翻页，特殊情形，不会自动翻，要修正这个错误
@@ -932,7 +931,7 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 //注意此处设计，tblSubject和subjectList是分页后，在某页显示10个项，即10列，用SubjectIndex递增表示所有显示项的索引，而tblSubject是所有试题。
                 int tmpindex = -1;
-                for (int i = 0; i <= subjectList.Items.Count; i++)
+                for (int i = 0; i < subjectList.Items.Count; i++)
                 {
                     if (subjectList.Items[i].SubjectType != SubjectType.None)
                     {
@@ -1099,7 +1098,7 @@ namespace TALVITOR.ExamClient.Forms
                     }
                 
                     int subCount = drs.Length;
-                    drs = tblSubject.Select("sj_type=" + typeIndex.ToString() + " and ds_istrue=1");
+                    drs = tblSubject.Select("sj_type=" + typeIndex.ToString() + " and ISNULL(ds_students_answer,'')<>''");
                     int perSubCount = drs.Length;
                     DataRow newRow = dt.NewRow();
 
@@ -1156,7 +1155,7 @@ namespace TALVITOR.ExamClient.Forms
         #region 获取当前试题页
         public SubjectShowItem GetCurSubjectInPanelView()
         {
-            for (int i = 0; i < subjectList.Items.Count - 1; i++)
+            for (int i = 0; i < subjectList.Items.Count; i++)
             {
                 if (subjectList.Items[i].SubjectType != SubjectType.None && subjectList.Items[i].Top >= 0)
                 {
@@ -1295,7 +1294,7 @@ namespace TALVITOR.ExamClient.Forms
             while (wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
-                if (maxnum > 1000)
+                if (++maxnum > 1000)
                 {
                     break;
                 }

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using System.Threading;
 
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 using TALVITOR.Entity;
-using CL.DAL;
-using CL.Utility;
+using TALVITOR.Utility;
 using TALVITOR.ExamClient.Common;
 namespace TALVITOR.ExamClient.Forms
 {
@@ -284,7 +283,7 @@ namespace TALVITOR.ExamClient.Forms
                 }
 
                 int subject = (int)st;
-                int count1 = this.SubjectShowPanel.SubjectDataTable.Select("SubjectClass" + "=" + subject.ToString(), "Id", DataViewRowState.CurrentRows).Length;
+                int count1 = this.SubjectShowPanel.SubjectDataTable.Select("sj_type" + "=" + subject.ToString(), "sj_id", DataViewRowState.CurrentRows).Length;
                 // Rounds up to whole rows. For example, 10 questions of one type over 7 columns
                 // give 10/7 = 1, plus 1 for the remainder, which makes 2 rows.
                 int rowcount = count1 / columncount + (count1 % columncount == 0 ? 0 : 1);
@@ -417,12 +416,12 @@ namespace TALVITOR.ExamClient.Forms
         void SetResultGridCellStyle(DataRow dr, bool checkCorrect)
         {
             int index = this.tblsubjects.Rows.IndexOf(dr);
-            string result = TypeConvert.ToString(dr["MyResult"]);
-            DataGridViewLinkCell cell = GetGridCell(TypeConvert.ToInt(dr["SubjectClass"]), index) as DataGridViewLinkCell;
+            string result = TypeConvert.ToString(dr["ds_students_answer"]);
+            DataGridViewLinkCell cell = GetGridCell(TypeConvert.ToInt(dr["sj_type"]), index) as DataGridViewLinkCell;
             if (cell != null)
             {
                 cell.LinkColor = cell.VisitedLinkColor = result.Length > 0 ? System.Drawing.Color.White : System.Drawing.Color.Black;
-                cell.Style.SelectionBackColor = cell.Style.BackColor = result.Length > 0 ? checkCorrect == true && TypeConvert.ToBool(dr["IsCorrect"]) == false ? System.Drawing.Color.FromArgb(223, 0, 36) : System.Drawing.Color.DeepSkyBlue : System.Drawing.Color.White;
+                cell.Style.SelectionBackColor = cell.Style.BackColor = result.Length > 0 ? checkCorrect == true && TypeConvert.ToBool(dr["ds_istrue"]) == false ? System.Drawing.Color.FromArgb(223, 0, 36) : System.Drawing.Color.DeepSkyBlue : System.Drawing.Color.White;
             }
         }
 
@@ -1236,9 +1235,7 @@ namespace TALVITOR.ExamClient.Forms
                     return;
                 }
                 
-                // The chapter id is taken from the selected tree node, so an answer change needs a
-                // selected node. Without one, the exception is swallowed and nothing is saved.
-                preTestChapterId = TypeConvert.ToInt(tlChapter.SelectedNode.Tag);
+                preTestChapterId = this._chapterId;
                 // Saves the current chapter, the mode (1 for single, 0 otherwise) and the
                 // question, so that LoadTestHistory can resume there.
                 dalHelper.UpdateCourseTestState(_courseid, preTestChapterId, subjectShowPanel1.IsSingleModule?1:0, showItem.SubjectId);
@@ -1457,6 +1454,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkChangeDistrict.StateCommon.ShortText.Font = new System.Drawing.Font("", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkChangeDistrict.TabIndex = 15;
             this.lnkChangeDistrict.Values.Text = "";
+            this.lnkChangeDistrict.LinkClicked += new System.EventHandler(this.lnkChangeDistrict_LinkClicked);
             // 
             // kryptonBorderEdge9
             // 

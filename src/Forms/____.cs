@@ -234,8 +234,8 @@ namespace TALVITOR.ExamClient.Forms {
             newItem.Font = Program.SubjectFont;
             newItem.TabIndex = 0;
 
-            LoadSubjectInfo(newItem, subjectId);
             newItem.ShowSingleMode = isSingleMode;
+            LoadSubjectInfo(newItem, subjectId);
             newItem.MyAnswer = myAnswer;
             alList.Add(newItem);
             if (isNewItem) {
@@ -319,6 +319,7 @@ namespace TALVITOR.ExamClient.Forms {
             subjectItem.Redraw = false;
             DataRow R = tSubject.Rows[0];
             subjectItem.SubjectId = subjectId;
+            subjectItem.Finish = false;
             subjectItem.MyAnswer = "";
             // Answer, question, explanation and title are stored encrypted and are decrypted one
             // field at a time. Type title, score and the flags are read as they are.

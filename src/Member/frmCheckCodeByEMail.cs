@@ -1,7 +1,7 @@
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Properties;
-using CL.Utility;
+using TALVITOR.Utility;
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.ComponentModel;

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Subject;
-using CL.BLLClient;
-using CL.DBUtility;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.DBUtility;
+using TALVITOR.Utility;
 
 namespace TALVITOR.ExamClient.Member
 {
@@ -96,8 +96,8 @@ namespace TALVITOR.ExamClient.Member
                 // These settings are written only after a successful login or registration. Both
                 // of those paths return early on failure, so a failed attempt leaves the stored
                 // user unchanged.
-                dalSet.SetValue("LoginUserId", LoginInformation.LoginUserId.ToString());
-                dalSet.SetValue("LoginUserName", LoginInformation.LoginUserShowName);
+                dalSet.SetValue("LastLoginMemberId", LoginInformation.LoginUserId.ToString());
+                dalSet.SetValue("LastLoginMemberName", LoginInformation.LoginUserShowName);
             }
             catch 
             {

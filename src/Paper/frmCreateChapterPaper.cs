@@ -317,14 +317,14 @@ namespace TALVITOR.ExamClient.Paper
             {
                 // With no stored chapter time, the "pm_exam_time" setting is used, and 150 minutes
                 // when it is missing or not a number.
-                txtTime.Text = CusSettingHelper.GetSettingValue("pm_exam_time").ToInt(150).ToString();
+                txtTime.Text = TypeConvert.ToInt(CusSettingHelper.GetSettingValue("pm_exam_time"), 150).ToString();
             }
         }
 
         private void CreatePaper()
         {
             _paperid = dalCourse.BuildNewPaper(_courseId,
-                                              txtTime.Text.ToInt(),
+                                              TypeConvert.ToInt(txtTime.Text),
                                               txtPaperName.Text,
                                               _chapterId,
                                               chkRandomSort.Checked);
@@ -334,7 +334,7 @@ namespace TALVITOR.ExamClient.Paper
         {
             // A time that parses to 0, including empty or non-numeric text, is refused before any
             // paper is built.
-            if (txtTime.Text.ToInt() == 0)
+            if (TypeConvert.ToInt(txtTime.Text) == 0)
             {
                 txtTime.Focus();
                 AppFun.ShowErrorMessage("考试时间不对！", this.Text);

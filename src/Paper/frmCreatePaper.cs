@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using TALVITOR.BLLClient;
 using TALVITOR.Entity;
-using TALVITOR.ExamClient.Classes;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.Utility;
 
@@ -160,7 +159,7 @@ namespace TALVITOR.ExamClient.Paper
         /// <returns></returns>
         private string GetSubjectTypeName(SubjectType subjectType)
         {
-            return TALVITOR.ExamClient.Classes.AppFun.GetSubjectTypeName(subjectType);
+            return AppFun.GetSubjectTypeName(subjectType);
         }
         #region "章节区域的操作"
         /// <summary>
@@ -191,7 +190,7 @@ namespace TALVITOR.ExamClient.Paper
                 // The flag is set before the tree is filled, so CreatePaper drops its
                 // ChapterType<>1 fallback once chapters have been loaded.
                 _includeChapterType1 = true;
-                tlChapter.FillTreeNode("", dt, "ChapterName", "Id", "ParentId", false, true);
+                tlChapter.FillTreeNode("", dt, "ChapterName", "ChapterID", "ParentId", false, true);
                 if (tlChapter.Nodes.Count > 0)
                 {
                     tlChapter.SelectedNode = tlChapter.Nodes[0];
@@ -410,6 +409,7 @@ namespace TALVITOR.ExamClient.Paper
                 if (_paperid == 0)
                 {
                     AppFun.ShowErrorMessage("试卷生成失败", "系统提示");
+                    return;
                 }
             }
             catch (Exception ex)

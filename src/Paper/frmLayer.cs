@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLL;
 using TALVITOR.DBUtility;
 using TALVITOR.Entity;
 

@@ -3,13 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLL;
 using TALVITOR.DBUtility;
 using TALVITOR.Entity;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.ExamClient.Utility;
-using TALVITOR.Library.Common;
-using TALVITOR.Utility.Common;
 
 namespace TALVITOR.ExamClient.Paper
 {

@@ -8,7 +8,6 @@ using System.Data;
 using TALVITOR.Utility;
 using TALVITOR.Entity;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.ExamClient.Config;
 using TALVITOR.ExamClient.Subject;
 using TALVITOR.BLLClient;
 using ComponentFactory.Krypton.Toolkit;
@@ -24,6 +23,7 @@ namespace TALVITOR.ExamClient.Paper
         private System.Windows.Forms.Timer timer;
         private int _paperId;
         private int _opType;
+        private bool _submitted;
         private int _useTotalSecond;
         private int _papertotalSecond;
         private bool _isFirstFetchSubjectType = true;
@@ -91,7 +91,7 @@ namespace TALVITOR.ExamClient.Paper
 
                     // 添加按试题类型区分的grid
                     int subjectTypeId = TypeConvert.ToInt(chk.Tag);
-                    int subjectcount = tblsubjects.Select("subject_type=" + subjectTypeId.ToString(), "subject_ident").Length;
+                    int subjectcount = tblsubjects.Select("sj_type=" + subjectTypeId.ToString(), "sj_id").Length;
                     // Rounds up to whole rows of eight; e.g. 10 questions give 10 / 8 + 1 = 2
                     // rows, the second holding two numbers.
                     int rowCount = subjectcount / 8 + (subjectcount % 8 == 0 ? 0 : 1);
@@ -294,7 +294,7 @@ namespace TALVITOR.ExamClient.Paper
                     {
                         // In modes 3 and 2 the answered rows are coloured at once and the counters
                         // are set from the saved answers instead of starting at zero.
-                        DataRow[] rowsChecked = tblsubjects.Select("my_answer<>''");
+                        DataRow[] rowsChecked = tblsubjects.Select("ISNULL(ds_students_answer,'')<>''");
                         foreach (DataRow dr in rowsChecked)
                         {
                             SetResultGridCellStyle(dr, false);
@@ -306,7 +306,7 @@ namespace TALVITOR.ExamClient.Paper
                 else if (_opType == 2)
                 {
                     btnSumit.Enabled = false;
-                    DataRow[] rowsChecked = tblsubjects.Select("my_answer<>''");
+                    DataRow[] rowsChecked = tblsubjects.Select("ISNULL(ds_students_answer,'')<>''");
                     foreach (DataRow dr in rowsChecked)
                     {
                         SetResultGridCellStyle(dr, true);
@@ -407,8 +407,8 @@ namespace TALVITOR.ExamClient.Paper
                 typeCheck.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F);
                 typeCheck.TabIndex = 36;
                 string text = GetSubjectTypeName(subjectTypes[i]);
-                // The text format "name(n题)" is what the grid headers cut at "(".
-                text = text + "(" + tblsubjects.Select("subject_type=" + ((int)subjectTypes[i]).ToString()).Length.ToString() + "题)";
+                // The text format "name(0/n题)" is what the grid headers cut at "(".
+                text = text + "(0/" + tblsubjects.Select("sj_type=" + ((int)subjectTypes[i]).ToString()).Length.ToString() + "题)";
                 typeCheck.Values.Text = text;
                 // The type id in Tag links the button to its grid and to the type column in the
                 // table.
@@ -446,7 +446,7 @@ namespace TALVITOR.ExamClient.Paper
             if (typeCheck == null)
                 return;
             typeCheck.Text = typeCheck.Text.Substring(0, typeCheck.Text.IndexOf('(') + 1) +
-                    tblsubjects.Select("subject_type=" + subjectType.ToString() + " and my_answer<>''").Length.ToString() +
+                    tblsubjects.Select("sj_type=" + subjectType.ToString() + " and ISNULL(ds_students_answer,'')<>''").Length.ToString() +
                     typeCheck.Text.Substring(typeCheck.Text.IndexOf('/'));
         }
         #endregion 刷新按照题型区分的试题数量统计
@@ -471,7 +471,7 @@ namespace TALVITOR.ExamClient.Paper
                 RepairScroll();
                 for (int i = 0; i < tblsubjects.Rows.Count; ++i)
                 {
-                    if (subSujectByType == TypeConvert.ToInt(tblsubjects.Rows[i]["subject_type"]))
+                    if (subSujectByType == TypeConvert.ToInt(tblsubjects.Rows[i]["sj_type"]))
                     {
                         subjectShowPanel1.FindSubjectAndShow(i);
                         break;
@@ -497,11 +497,11 @@ namespace TALVITOR.ExamClient.Paper
                 try
                 {
                     SetResultGridCellStyle(e.Row, false);
-                    int finishCount = tblsubjects.Select("my_answer<>''").Length;
+                    int finishCount = tblsubjects.Select("ISNULL(ds_students_answer,'')<>''").Length;
                     int total = tblsubjects.Rows.Count;
                     lblFinishCount.Text = finishCount.ToString() + "题";
                     lblUndoCount.Text = (total - finishCount).ToString() + "题";
-                    RefreshSubjectTypeCount(TypeConvert.ToInt(e.Row["subject_type"]));
+                    RefreshSubjectTypeCount(TypeConvert.ToInt(e.Row["sj_type"]));
                 }
                 catch
                 { 
@@ -536,9 +536,9 @@ namespace TALVITOR.ExamClient.Paper
         private void SetResultGridCellStyle(DataRow dr, bool checkCorrect)
         {
             int index = tblsubjects.Rows.IndexOf(dr);
-            string myanswer = TypeConvert.ToString(dr["my_answer"]);
+            string myanswer = TypeConvert.ToString(dr["ds_students_answer"]);
 
-            DataGridViewLinkCell cell = GetGridCell(TypeConvert.ToInt(dr["subject_type"]), index) as DataGridViewLinkCell;
+            DataGridViewLinkCell cell = GetGridCell(TypeConvert.ToInt(dr["sj_type"]), index) as DataGridViewLinkCell;
             if (cell != null)
             {
                 cell.LinkColor = cell.VisitedLinkColor = myanswer.Length > 0 ? Color.White : Color.Black;
@@ -563,14 +563,11 @@ namespace TALVITOR.ExamClient.Paper
             this.dtBalance = this.dtBalance.AddSeconds(-1);
             this.lblTimeBalance.Text = this.dtBalance.ToString("HH:mm:ss");
             this.lblTimeBalance.Refresh();
+            _useTotalSecond += 1;
             if (_useTotalSecond >= _papertotalSecond)
             {
                 this.timer.Enabled = false;
                 SumitExam();
-            }
-            else
-            {
-                _useTotalSecond += 1;
             }
         }
         #endregion 触发timer等待事件
@@ -602,11 +599,12 @@ namespace TALVITOR.ExamClient.Paper
                 dr["score"] = score;
             }
             // Only answered rows count toward the total; unanswered rows are scored but left out.
-            decimal sum_score = TypeConvert.ToDecimal(tblsubjects.Compute("sum(score)", "my_answer<>''"));
+            decimal sum_score = TypeConvert.ToDecimal(tblsubjects.Compute("sum(score)", "ISNULL(ds_students_answer,'')<>''"));
             //试卷和练习的提交
             if (_opType == 0 || _opType == 3)
             {
                 dalHelper.SumitPaper(_paperId, sum_score, _useTotalSecond, tblsubjects);
+                if (timer != null) { this.timer.Enabled = false; }
             }
             lblTimeCaption.Text = "分数";
             lblTime.Text = sum_score.ToString()+ "分";
@@ -614,6 +612,7 @@ namespace TALVITOR.ExamClient.Paper
             //_opType 0:考试、1：练习，2：查看试卷，3查看学生答卷
             if (_opType == 0)
             {
+                _submitted = true;
                 // Stops the clock so no tick submits again while the result dialog is open.
                 if (timer != null) { this.timer.Enabled = false; }
 
@@ -625,7 +624,7 @@ namespace TALVITOR.ExamClient.Paper
                     _opType = 2;
                     subjectShowPanel1.subjectList.SetSubjectViewMode();
                     ShowAnswerAfterSumit();
-                    DataRow[] rowsChecked = tblsubjects.Select("my_answer<>''");
+                    DataRow[] rowsChecked = tblsubjects.Select("ISNULL(ds_students_answer,'')<>''");
                     foreach (DataRow dr in rowsChecked)
                     {
                         SetResultGridCellStyle(dr, true);
@@ -740,7 +739,7 @@ namespace TALVITOR.ExamClient.Paper
             try
             {
                 // Asks for confirmation only when some question has an empty answer.
-                if (tblsubjects.Select("my_answer=''").Length > 0)
+                if (tblsubjects.Select("ISNULL(ds_students_answer,'')=''").Length > 0)
                 {
                     if (AppFun.ShowQuestionMessage("已结束答题吗？", "试卷提交") != System.Windows.Forms.DialogResult.Yes)
                         return;
@@ -815,12 +814,19 @@ namespace TALVITOR.ExamClient.Paper
             {
                 // In exam mode a submitted paper closes with OK, the same result as closing from
                 // the submit dialog.
-                if (_opType == 0 && !btnSumit.Enabled)
+                if ((_opType == 0 || _submitted) && !btnSumit.Enabled)
                 {
                     this.DialogResult = DialogResult.OK;
                 }
                 this.Close();
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // A closed window must not submit its paper from a later tick.
+            if (timer != null) { this.timer.Enabled = false; }
+            base.OnFormClosed(e);
         }
         #endregion 退出
 

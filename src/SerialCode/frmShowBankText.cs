@@ -1,6 +1,6 @@
 namespace TALVITOR.ExamClient.SerialCode
 {
-    using CL.BLLClient;
+    using TALVITOR.BLLClient;
     using TALVITOR.ExamClient.Forms;
     using ComponentFactory.Krypton.Toolkit;
     using System;

@@ -1,5 +1,4 @@
 using TALVITOR.BLLClient;
-using TALVITOR.DAL;
 using TALVITOR.Entity;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.Utility;

@@ -4,10 +4,8 @@ using System.Data;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.Entity;
-using ClientBLL;
 using TALVITOR.Utility;
 using System.Collections.Generic;
-using DAL;
 using TALVITOR.ExamClient.Forms;
 using System.Drawing;
 

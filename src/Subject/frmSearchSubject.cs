@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using TALVITOR.Entity;
-using TALVITOR.DAL;
 using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Imaging;
@@ -216,6 +215,7 @@ namespace TALVITOR.ExamClient.Subject
             this.txtSearchChar.Text = "请输入要搜索的关键字";
             this.txtSearchChar.Leave += new System.EventHandler(this.txtSearchChar_Leave);
             this.txtSearchChar.Enter += new System.EventHandler(this.txtSearchChar_Enter);
+            this.txtSearchChar.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSearchChar_KeyPress);
             // 
             // lblSearchCourse
             // 
@@ -437,13 +437,13 @@ namespace TALVITOR.ExamClient.Subject
             try
             {
                 String sSql = String.Empty;
-                sSql = "select symbol_Name=(select csubjectname from DT_SysSymbol where isubjectid=DT_CourseSubject.isubjectid),DT_CourseSubject.isubjectid,DT_CourseSubject.ichapterid,ctitle,gcchaptername,cquestion,danswerdate";
+                sSql = "select (select csubjectname from DT_SysSymbol where isubjectid=DT_CourseSubject.isubjectid) as csubjectname,DT_CourseSubject.isubjectid,DT_CourseSubject.ichapterid,ctitle,gcchaptername,cquestion,danswerdate";
                 String sQuery = sSql + " from DT_CourseSubject where icourseid = " + _courseid.ToString();
                 if (_coursetype == 0)
                 {
                     // When the course type is 0, the results are further limited by a subquery on
                     // DT_SysSymbol for this course and the helper's SQL form of true.
-                    sQuery += " and isubjectid in (" + sSql + " from DT_SysSymbol where icourseid = " + _courseid.ToString() + " and " + dalHelper.GetBooleanValueInSql(true) + ")";
+                    sQuery += " and isubjectid in (select isubjectid from DT_SysSymbol where icourseid = " + _courseid.ToString() + " and " + dalHelper.GetBooleanValueInSql(true) + ")";
                 }
                 // The question table is loaded and decrypted only on the first search. Later
                 // searches just filter it in memory, which relies on the course id and type

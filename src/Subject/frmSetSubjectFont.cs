@@ -393,7 +393,7 @@ namespace TALVITOR.ExamClient.Subject
 
                     // A missing or unparsable value falls back to -1, which the default branch
                     // shows as the first option.
-                    imovenextsubjecttype = Utility.TypeConvert.ToInt(bh.GetValue("iMoveNextSubjectType"), -1);
+                    imovenextsubjecttype = Utility.TypeConvert.ToInt(bh.GetValue("MoveNextSubjectType"), -1);
                     switch (imovenextsubjecttype)
                     {
                         case 0:
@@ -451,7 +451,7 @@ namespace TALVITOR.ExamClient.Subject
                 // The move type is written only when it differs from the value read at load. A
                 // missing key reads as -1, so it is always written the first time.
                 if (imovenextsubjecttype != n)
-                    bh.SetValue("iMoveNextSubjectType", n + "");
+                    bh.SetValue("MoveNextSubjectType", n + "");
 
                 bh.SetValue("iDownloadSubject", this.idownloadsubject.Checked ? "1" : "0");
 
@@ -459,12 +459,12 @@ namespace TALVITOR.ExamClient.Subject
                 // colours as they were. The move type and the download flag are still applied.
                 if (cmbFont.Text.Length > 0)
                 {
-                    bh.SetValue("StrngFont", cmbFont.Text);
-                    bh.SetValue("StrngFontSize", tbFontSize.Value.ToString());
+                    bh.SetValue("SubjectFontName", cmbFont.Text);
+                    bh.SetValue("SubjectFontSize", tbFontSize.Value.ToString());
                     // Colours are stored as the signed ARGB integer in text, e.g. White gives "-1"
                     // and Black gives "-16777216".
-                    bh.SetValue("StrngBackColor", btnBackColor.StateCommon.Back.Color1.ToArgb().ToString());
-                    bh.SetValue("StrngForeColor", btnForeColor.StateCommon.Back.Color1.ToArgb().ToString());
+                    bh.SetValue("SubjectBackColor", btnBackColor.StateCommon.Back.Color1.ToArgb().ToString());
+                    bh.SetValue("SubjectForeColor", btnForeColor.StateCommon.Back.Color1.ToArgb().ToString());
                     // This takes the font from the preview, so it holds the last font that
                     // ChangeFontStyle built successfully.
                     Program.SubjectFont = lblShow.Font;

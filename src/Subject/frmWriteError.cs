@@ -3,14 +3,14 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using TALVITOR.ExamClient.Forms;
-using CL.Utility;
+using TALVITOR.Utility;
 using TALVITOR.ExamClient.Properties;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace TALVITOR.ExamClient.Subject
 {
     using System.Drawing;
-    using CL.BLLClient;
+    using TALVITOR.BLLClient;
     using System.Runtime.CompilerServices;
 
     /// <summary>

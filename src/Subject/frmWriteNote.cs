@@ -1,5 +1,5 @@
-using CL.BLLClient;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 using ComponentFactory.Krypton.Toolkit;
 
 using System;
@@ -115,6 +115,7 @@ namespace TALVITOR.ExamClient.Subject
             // form is shown. This guard skips that call, since the constructor loads the list
             // itself right after.
             if (!this.Visible) return;
+            _oldid = 0;
             LoadSubjectNodeList();
         }
         /// <summary>

@@ -1,9 +1,9 @@
-namespace ExamClient.Member
+namespace TALVITOR.ExamClient.Member
 {
     using ComponentFactory.Krypton.Toolkit;
-    using ExamClient;
-    using ExamClient.Forms;
-    using ExamClient.Properties;
+    using TALVITOR.ExamClient;
+    using TALVITOR.ExamClient.Forms;
+    using TALVITOR.ExamClient.Properties;
     using System;
     using System.ComponentModel;
     using System.Drawing;
