@@ -296,6 +296,7 @@ namespace TALVITOR.ExamClient
                         }
                         else
                         {
+                            this.StopProcessWaitDialog();
                             return 0;
                         }
                     }

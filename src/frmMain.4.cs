@@ -558,7 +558,7 @@ namespace TALVITOR.ExamClient
                                     // Rows with CourseId 0 apply to every course; other rows are
                                     // shown only for the current course, and a skipped row still
                                     // counts as displayed.
-                                    if (cnInv == 0 || cnInv == GlobalConstant.CurrentCourseId)
+                                    if (cnInv == 0 || cnInv == _curCourseId)
                                     {
                                         lblSystemMsg.Text = DESEncrypt.DecryptToString(Convert.ToString(dr["MsgText"]));     //具体消息
                                         lblSystemMsg.Tag = Convert.ToString(dr["HtmlPath"]);    //消息对应的URL

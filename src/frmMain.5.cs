@@ -349,6 +349,8 @@ namespace TALVITOR.ExamClient
 
         public void RefreshSubjectCorrectRate()
         {
+            System.Threading.Thread thread = new System.Threading.Thread(RefreshSubjectCorrectRateInThread);
+            thread.Start();
         }
 
         private void RefreshSubjectCorrectRateInThread(object state)
@@ -370,6 +372,7 @@ namespace TALVITOR.ExamClient
 
                 this.Invoke(new EventHandler(delegate
                 {
+                    SetCourseMerdal(rate);
                 }));
             }
             catch (Exception ex)
@@ -810,7 +813,7 @@ namespace TALVITOR.ExamClient
         private void txtSearchChar_Enter(object sender, EventArgs e)
         {
             // The placeholder text is cleared on focus so that it is not taken as a search term.
-            if (txtSearchChar.Text == "输入科目名称、简拼检索")
+            if (txtSearchChar.Text == "输入课程名称")
             {
                 txtSearchChar.Text = string.Empty;
                 txtSearchChar.ForeColor = Color.Black;

@@ -315,6 +315,7 @@ namespace TALVITOR.ExamClient
         /// <param name="parentClassId"></param>
         void CreateCourseSubClass(int parentClassId)
         {
+            _lstCourseSubClass?.Clear();
             ClearCourseSubClassControls(this.panSubClass);
             this._curParentClassId = parentClassId;
             // Class 0 shows the user's own courses and the search tools instead of a subclass row.

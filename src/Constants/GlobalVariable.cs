@@ -33,10 +33,4 @@ namespace TALVITOR.ExamClient
             get { return "Level='1' AND ISNULL([" + ClientDataExchange.FieldDownloadFullInfoFlag + "],'1')<>''"; }
         }
     }
-
-    public static class GlobalConstant
-    {
-        // Read by the announcement rotation; nothing in the code sets it.
-        public static int CurrentCourseId;
-    }
 }

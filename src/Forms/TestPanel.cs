@@ -267,16 +267,12 @@ namespace TALVITOR.ExamClient.Forms
                 for (int i = 0; i < columncount; i++)
                 {
                     DataGridViewLinkColumn column = new DataGridViewLinkColumn();
-                    column.ActiveLinkColor = System.Drawing.Color.Black;
                     column.DataPropertyName = "col" + i.ToString();
                     column.HeaderText = "";
-                    column.LinkBehavior = LinkBehavior.HoverUnderline;
-                    column.LinkColor = System.Drawing.Color.Black;
                     column.MinimumWidth = 31;
                     column.Name = "col" + i.ToString();
                     column.ReadOnly = true;
                     column.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-                    column.TrackVisitedState = false;
                     columns.Add(column);
 
                     tbl.Columns.Add("col" + i.ToString(), typeof(int));
@@ -378,6 +374,15 @@ namespace TALVITOR.ExamClient.Forms
                 grid.StateSelected.DataCell.Content.Color1 = System.Drawing.Color.Black;
                 grid.CellContentClick += new DataGridViewCellEventHandler(grid_CellContentClick);
                 grid.Columns.AddRange(columns.ToArray());
+                // The link styles are set once the columns belong to the grid, which Mono's
+                // DataGridViewLinkColumn needs.
+                foreach (DataGridViewLinkColumn column in columns)
+                {
+                    column.ActiveLinkColor = System.Drawing.Color.Black;
+                    column.LinkBehavior = LinkBehavior.HoverUnderline;
+                    column.LinkColor = System.Drawing.Color.Black;
+                    column.TrackVisitedState = false;
+                }
                 grid.DataSource = tbl;
                 panSubjectList.Controls.Add(grid);
                 // The height is set after binding so that every row shows without scrolling. For

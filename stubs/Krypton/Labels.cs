@@ -18,6 +18,7 @@ namespace ComponentFactory.Krypton.Toolkit
             StateCommon = new PaletteContent(changed);
             StateNormal = new PaletteContent(changed);
             AutoSize = true;
+            BackColor = Color.Transparent;
             TextAlign = ContentAlignment.MiddleLeft;
             ImageAlign = ContentAlignment.MiddleLeft;
         }
