@@ -13,7 +13,15 @@ namespace TALVITOR.ExamClient
             {
                 Document.Title = title;
             }
-            ShowPrintDialog();
+            try
+            {
+                ShowPrintDialog();
+            }
+            catch (System.NotImplementedException ex)
+            {
+                // Mono's WebBrowser has no print dialog.
+                AppFun.ShowErrorMessage(ex.Message, "打印");
+            }
         }
 
         /// <summary>Zooms the page body, 100 = normal size (callers keep it within 50..150).</summary>

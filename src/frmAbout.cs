@@ -87,7 +87,9 @@ namespace TALVITOR.ExamClient
             // frmAbout
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // Not scaled with the font: the window takes the background bitmap's size, so scaled labels would
+            // leave it (the close mark among them) wherever the font is larger than the design's.
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.BackgroundImage = Properties.Resources.aboutus;
             this.ClientSize = new System.Drawing.Size(444, 290);

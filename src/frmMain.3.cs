@@ -108,11 +108,11 @@ namespace TALVITOR.ExamClient
                                         {
                                             if (this.InvokeRequired)
                                             {
-                                                this.BeginInvoke(new EventHandler(ReloadCourse), new object[] { this, new EventArgs() });
+                                                this.BeginInvoke(new EventHandler(OnInitPara), new object[] { this, new EventArgs() });
                                             }
                                             else
                                             {
-                                                ReloadCourse(this, new EventArgs());
+                                                OnInitPara(this, new EventArgs());
                                             }
                                         }
                                     }

@@ -35,10 +35,16 @@ namespace TALVITOR.ExamClient
             {
                 while (true)
                 {
-                    var drs = tblSubjectFullInfo.Select(GlobalVariable.WaitDownloadFullInfoCondition);
+                    // The flag is read before the Select: once it is false every worker has filled
+                    // its rows, so an empty Select after that means all are saved.
+                    bool workersDone = !downloadingFullInfo;
+                    // The download workers edit rows of this shared table under lockEditRow, and a
+                    // DataTable is not thread-safe, so the writer selects and marks rows under it too.
+                    DataRow[] drs;
+                    lock (lockEditRow) drs = tblSubjectFullInfo.Select(GlobalVariable.WaitDownloadFullInfoCondition);
                     if (drs.Length == 0 )
                     {
-                        if (!downloadingFullInfo)
+                        if (workersDone)
                             break;
                     }
                     else
@@ -53,7 +59,7 @@ namespace TALVITOR.ExamClient
                             // Clearing the flag takes the row out of the next Select, which is
                             // what ends the loop once all rows are done. If a row's download
                             // throws, the flag stays set and the catch below ends this worker.
-                            dr[ClientDataExchange.FieldDownloadFullInfoFlag] = string.Empty;
+                            lock (lockEditRow) dr[ClientDataExchange.FieldDownloadFullInfoFlag] = string.Empty;
                             // Marshals onto the UI thread and blocks until it runs: the progress
                             // dialog counts the question off its chapter.
                             Invoke(new EventHandler(delegate

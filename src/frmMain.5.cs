@@ -700,9 +700,11 @@ namespace TALVITOR.ExamClient
 
                 pbDownload.Visible = false;
 
-                _initThread();
-
+                // Messages first: _initMessage clears lblSystemMsg, where the connection check that
+                // _initThread starts at once shows the offline state.
                 _initMessage();
+
+                _initThread();
             }
             catch
             {

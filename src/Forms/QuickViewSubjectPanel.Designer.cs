@@ -368,10 +368,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     str2 = "000000";
                 }
-                long cityCode;
-                if ((str2 != "000000") && long.TryParse(str2, out cityCode))
+                if (str2 != "000000")
                 {
-                    wipSql = "IntegratedCityCode=" + str2 + " OR IntegratedCityCode IS NULL OR IntegratedCityCode = ''";
+                    wipSql = "IntegratedCityCode='" + str2.Replace("'", "''") + "' OR IntegratedCityCode IS NULL OR IntegratedCityCode = ''";
                 }
                 this.panDistrict.Visible = true;
                 this.tlChapter.Height = this.panDistrict.Top - this.tlChapter.Top;

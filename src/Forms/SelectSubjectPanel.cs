@@ -250,13 +250,13 @@ namespace TALVITOR.ExamClient.Forms
                 if (rbErrStatus0.Checked)
                {
                     if (rbErrCount0.Checked)
-                        rowFilter = rowFilter + "itotalcount>0";
+                        rowFilter = rowFilter + "iwrong>0";
                     else if (rbErrCount1.Checked)
-                        rowFilter = rowFilter + "itotalcount=1";
+                        rowFilter = rowFilter + "iwrong=1";
                     else if (rbErrCount2.Checked)
-                        rowFilter = rowFilter + "itotalcount=2";
+                        rowFilter = rowFilter + "iwrong=2";
                     else if (rbErrCount3.Checked)
-                        rowFilter = rowFilter + "itotalcount>2";
+                        rowFilter = rowFilter + "iwrong>2";
                 }
                 else
                {

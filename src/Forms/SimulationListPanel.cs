@@ -56,7 +56,7 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     // Any single quote in the district name is doubled before the name is put into
                     // the filter expression.
-                    filter = "([Targets]=-1 OR [Targets]=-" + district.Replace("'", "''") + ")";
+                    filter = "([Targets]=-1 OR [IntegratedCityCode]='" + district.Replace("'", "''") + "')";
                 }
 
                 panDistrict.Visible = true;
@@ -205,7 +205,7 @@ namespace TALVITOR.ExamClient.Forms
                 int chapterId = TypeConvert.ToInt(grid["ipaperid", grid.CurrentRow.Index].Value);
                 if (_courseType == 0 && !dalHelper.GetChapterAllowTestFlag(chapterId))
                 {
-                    AppFun.ShowErrorMessage("参加考试失败", "本章节暂不提供参加考试的服务。您只能先通过试卷编辑器创建试卷，然后才能参加考试。");
+                    AppFun.ShowErrorMessage("本章节暂不提供参加考试的服务。您只能先通过试卷编辑器创建试卷，然后才能参加考试。", "参加考试失败");
                     return;
                 }
                 string paperName = TypeConvert.ToString(grid["cpapername", grid.CurrentRow.Index].Value);

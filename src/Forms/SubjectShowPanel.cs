@@ -627,6 +627,13 @@ namespace TALVITOR.ExamClient.Forms
                         }
                     }
                     dr.EndEdit();
+                    // In single test mode subject_AnswerChange leaves the answer to this handler,
+                    // so the host hears of it here (TestPanel saves the resume point), before the
+                    // item moves on to the next question.
+                    if (_showtime == SubjectShowTime.Test && this._isSingleModle && AnswerChangeHandler != null)
+                    {
+                        AnswerChangeHandler(item, e);
+                    }
                     if (this._isSingleModle && item.MyAnswer.Length > 0)
                     {
                         // Single mode advances automatically. With MoveNextSubjectType 0 it moves
@@ -1013,8 +1020,9 @@ namespace TALVITOR.ExamClient.Forms
                         // Partial credit for an incomplete answer that uses only right letters.
                         // Each chosen letter earns MultiGuessDeductPoints. For example, with 0.5
                         // points per letter, answer "AB" against "ABC" and a full score of 2: 0.5
-                        // × 2 = 1, which stays below 2, so the result is 1.
-                        myscore = Program.MultiGuessDeductPoints * myAnswer.Length;
+                        // × 2 = 1, which stays below 2, so the result is 1. Answers are stored as
+                        // "A.B.", so letters are counted without the dots.
+                        myscore = Program.MultiGuessDeductPoints * myAnswer.Replace(".", "").Length;
                         if (myscore >= TypeConvert.ToDecimal(drSubject["sj_score"]))
                         {
                             // Raises a letter count that would reach the full score to a capped
@@ -1022,7 +1030,7 @@ namespace TALVITOR.ExamClient.Forms
                             // floored at 0. For example, with 1 point per letter, answer "AB"
                             // against "ABC" and a full score of 2: 1 × 2 = 2 ≥ 2, so the result is
                             // 2 − 1 × 1 = 1.
-                            myscore = TypeConvert.ToDecimal(drSubject["sj_score"]) - Program.MultiGuessDeductPoints * (rightAnswer.Length - myAnswer.Length);
+                            myscore = TypeConvert.ToDecimal(drSubject["sj_score"]) - Program.MultiGuessDeductPoints * (rightAnswer.Replace(".", "").Length - myAnswer.Replace(".", "").Length);
                             if (myscore < 0)
                             {
                                 myscore = 0;

@@ -244,10 +244,10 @@ namespace TALVITOR.ExamClient.Paper
                 // sets the flag to true before filling the tree.
                 strWhere.Append("(Chapter.ChapterType<>1)");
             }
-            // The type filter is added only when one of the four main boxes is unchecked. chkType3
+            // The type filter is added only when one of the type boxes is unchecked. chkType3
             // stands for both type 3 and type 4, because initType shows Text and Memo on the same
-            // box.
-            if (!chkType0.Checked || !chkType1.Checked || !chkType2.Checked || !chkType3.Checked)
+            // box; chkType4 is type 5 and chkType5 type 6.
+            if (!chkType0.Checked || !chkType1.Checked || !chkType2.Checked || !chkType3.Checked || !chkType4.Checked || !chkType5.Checked)
             {
                 StringBuilder strType = new StringBuilder();
                 if (chkType0.Checked)
@@ -265,6 +265,14 @@ namespace TALVITOR.ExamClient.Paper
                 if (chkType3.Checked)
                 {
                     strType.Append((strType.Length > 0 ? "," : "") + "3,4");
+                }
+                if (chkType4.Checked)
+                {
+                    strType.Append((strType.Length > 0 ? "," : "") + "5");
+                }
+                if (chkType5.Checked)
+                {
+                    strType.Append((strType.Length > 0 ? "," : "") + "6");
                 }
                 // The conditions are joined with "and" only when a chapter condition already
                 // exists, so the string never starts with a dangling operator.
@@ -393,9 +401,8 @@ namespace TALVITOR.ExamClient.Paper
                 AppFun.ShowErrorMessage("考试时间不能为0", this.Text);
                 return;
             }
-            // Only the four main type boxes count here. A paper limited to chkType4 or chkType5
-            // alone is refused.
-            if (!chkType0.Checked && !chkType1.Checked && !chkType2.Checked && !chkType3.Checked)
+            // At least one type box must be checked.
+            if (!chkType0.Checked && !chkType1.Checked && !chkType2.Checked && !chkType3.Checked && !chkType4.Checked && !chkType5.Checked)
             {
                 AppFun.ShowErrorMessage("请选择要生成的试题类型", this.Text);
                 return;

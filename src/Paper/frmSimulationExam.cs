@@ -73,16 +73,12 @@ namespace TALVITOR.ExamClient.Paper
                     for (int i = 0; i < 8; ++i)
                     {
                         DataGridViewLinkColumn linkColumn = new DataGridViewLinkColumn();
-                        linkColumn.ActiveLinkColor = System.Drawing.Color.Black;
                         linkColumn.DataPropertyName = "Column" + i;
                         linkColumn.HeaderText = "";
-                        linkColumn.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-                        linkColumn.LinkColor = System.Drawing.Color.Black;
                         linkColumn.MinimumWidth = 31;
                         linkColumn.Name = "Column" + i;
                         linkColumn.ReadOnly = true;
                         linkColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-                        linkColumn.TrackVisitedState = false;
                         columns.Add(linkColumn);
                         // Integer columns leave the unused trailing cells of the last row empty,
                         // which the click handler tests for.
@@ -180,6 +176,15 @@ namespace TALVITOR.ExamClient.Paper
                     grid.StateSelected.DataCell.Content.Color1 = System.Drawing.Color.Black;
                     grid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(grid_CellContentClick);
                     grid.Columns.AddRange(columns.ToArray());
+                    // The link styles are set once the columns belong to the grid, which Mono's
+                    // DataGridViewLinkColumn needs.
+                    foreach (DataGridViewLinkColumn linkColumn in columns)
+                    {
+                        linkColumn.ActiveLinkColor = System.Drawing.Color.Black;
+                        linkColumn.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+                        linkColumn.LinkColor = System.Drawing.Color.Black;
+                        linkColumn.TrackVisitedState = false;
+                    }
                     grid.DataSource = table;
                     this.panSubjectList.Controls.Add(grid);
                     // Height is sized to the rows so no inner scroll is needed; e.g. 2 rows give 2
