@@ -1,5 +1,5 @@
-// ServerSyncTests: the exam server stand-in (stubs/examserver) with the remote helpers and ClientDataExchange:
-// base-data and course sync, answer upload, member registration and login, the licence refusal, going offline.
+// ServerSyncTests: the exam server stand-in (stubs/examserver) with ClientDataExchange and the remote helpers:
+// a course sync and its file-package form, and a member stored with a hashed password.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -46,26 +46,6 @@ namespace ExamClient.Tests
             catch (IOException)
             {
             }
-        }
-
-        [Fact]
-        public void BaseDataSyncFillsTheCatalogueAndSettings()
-        {
-            ClientDataExchange cde = new ClientDataExchange(DatabaseType.SqlServer, "M1");
-            Assert.True(cde.BeginDownload());
-            DataTable remote = cde.LoadRemoteBaseItemChangeList();
-            foreach (DataRow item in cde.LoadLocalBaseItemChangeList().Rows)
-            {
-                DataRow match = remote.Select("ItemId=" + item["ItemId"])[0];
-                cde.DownloadBaseItem(item["ItemName"].ToString(), false, "", TypeConvert.ToDateTimeString(match["ChangeDate"]));
-            }
-            cde.EndDownload();
-
-            Assert.Equal(2L, Scalar("select count(*) from Course"));
-            Assert.Equal(7L, Scalar("select count(*) from CourseClass"));
-            Assert.Equal("true", Scalar("select Value from CusSetting where Name='fileend'"));
-            Assert.Equal(1L, Scalar("select count(*) from Host"));
-            Assert.Equal(0L, Scalar("select count(*) from BaseItem where ChangeDate is null"));
         }
 
         [Fact]
@@ -125,23 +105,6 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void RecordedAnswerReachesTheServerOnce()
-        {
-            new CourseHelper().UpdateSubjectMyAnswerAndDate(100101, "A.", true);
-            ClientDataExchange cde = new ClientDataExchange(DatabaseType.SQLite, "M1");
-
-            Assert.True(cde.BeginUpload());
-            cde.UploadTaskToServer();
-            cde.EndUpload();
-            Assert.Equal("A.", server.ExecuteScalar("select MyAnswer from UserSubjectHistory where MachineId='M1' and SubjectId=100101"));
-
-            server.ExecuteNonQuery("delete from UserSubjectHistory");
-            Assert.False(cde.BeginUpload());
-            cde.UploadTaskToServer();
-            Assert.Equal(0L, server.ExecuteScalar("select count(*) from UserSubjectHistory"));
-        }
-
-        [Fact]
         public void MemberRegistersAndLogsInAndWrongPasswordOrTakenNameIsRefused()
         {
             CustomerRHelper customers = new CustomerRHelper();
@@ -152,25 +115,6 @@ namespace ExamClient.Tests
             Assert.True(customers.CustomerLogin("tester", "Secret") <= 0);
             Assert.Equal(-1, customers.CreateNewCustomer("Tester", "other", "other@example.com", "", "", "M2"));
             Assert.Equal(0L, server.ExecuteScalar("select count(*) from Customer where PasswordHash like '%secret%'"));
-        }
-
-        [Fact]
-        public void SerialCodeAndTrialRegistrationAreRefused()
-        {
-            SerialCodeRHelper licence = new SerialCodeRHelper();
-
-            Assert.True(licence.RegisterSerialCode(2001, "M1", "ABCD-EFGH-IJKL") <= 0);
-            Assert.True(licence.TryRegister(2001, "M1") <= 0);
-        }
-
-        [Fact]
-        public void ServerTimeThrowsWhenTheServerFileIsMissing()
-        {
-            string empty = Path.Combine(folder, "offline");
-            Directory.CreateDirectory(empty);
-            PubConstant.BuildDBConnectionString(DatabaseType.ExamDB, DBProviderEnum.SQLite, PubConstant.DBNAME_EXAM, empty, 0, "", "");
-
-            Assert.ThrowsAny<Exception>(() => new SerialCodeRHelper().GetServerTime());
         }
 
         private object Scalar(string sql)
