@@ -317,7 +317,7 @@ namespace ExamClient.Tests
                     DESEncrypt.Encrypt("https://example.com/exam/ad"), Png());
                 frmMain main = env.NewMain(true);
                 PictureBox ad = TestEnv.Field<PictureBox>(main, "picAD");
-                Assert.True(TestEnv.WaitFor(() => ad.Image != null, 5000));
+                Assert.True(TestEnv.WaitFor(() => ad.Image != null && ad.Width > 0, 5000));
                 Assert.Equal("https://example.com/exam/ad", ad.Text);   // what picAD_Click hands to Process.Start
                 Assert.Equal(new Size(396, 71), ad.Size);
                 Assert.Equal(Cursors.Hand, ad.Cursor);
