@@ -1,5 +1,6 @@
-// KeyHelper: KeyPress filter for number boxes (the same rule as AppFun.ValidateNumeric).
+// KeyHelper: KeyPress filter for number boxes; the rule is AppFun.ValidateNumeric's.
 using System.Windows.Forms;
+using TALVITOR.ExamClient;
 
 namespace TALVITOR.Utility
 {
@@ -10,36 +11,7 @@ namespace TALVITOR.Utility
         /// </summary>
         public static void ValidateNumeric(object sender, ref KeyPressEventArgs e, bool allowSign, bool allowPoint)
         {
-            char c = e.KeyChar;
-            TextBoxBase box = sender as TextBoxBase;
-            string text = box != null ? box.Text : string.Empty;
-            bool accept;
-            if (c == '-')
-            {
-                accept = allowSign && text.IndexOf('-') == -1;
-            }
-            else if (c == '.')
-            {
-                accept = false;
-                if (allowPoint)
-                {
-                    int pointIndex = text.IndexOf('.');
-                    if (pointIndex == -1)
-                    {
-                        accept = true;
-                    }
-                    else if (box != null && pointIndex == box.SelectionStart)
-                    {
-                        // '.' typed just before the existing point moves the caret past it.
-                        box.SelectionStart += 1;
-                    }
-                }
-            }
-            else
-            {
-                accept = c == '\b' || c == '\r' || (c >= '0' && c <= '9');
-            }
-            e.Handled = !accept;
+            AppFun.ValidateNumeric(sender, ref e, allowSign, allowPoint);
         }
     }
 }
