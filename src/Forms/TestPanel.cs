@@ -156,6 +156,11 @@ namespace TALVITOR.ExamClient.Forms
             }
             this._courseid = courseId;
             this._courseType = courseType;
+            this.tlChapter.CourseType = courseType;
+            this.tblChapter = dalHelper.LoadCourseChapter(courseId, courseType == 2 ? 0 : -1, true, string.Empty);
+            this.tblChapter.Columns.Add("Id", typeof(int), "ChapterID");
+            this.tlChapter.FillTreeNode(null, this.tblChapter, string.Empty, "ParentID", "ChapterName", "ChapterID", true, true);
+            this.panChapter.Visible = true;
         }
 
         public void LoadSubject(int chapterId)
@@ -1028,6 +1033,7 @@ namespace TALVITOR.ExamClient.Forms
                         subjectShowPanel1.IsSingleModule = true;
                     }
                 }
+                this.tlChapter.SelectedNode = FindNode(null, chapterid);
                 LoadSubject(chapterid, true);
                 // A subjectid of 0 or less means no question is given, so the last answered
                 // question is shown.
@@ -1128,6 +1134,7 @@ namespace TALVITOR.ExamClient.Forms
                         return;
                     }
                     int cid = frm.SelectChapterId;
+                    this.tlChapter.SelectedNode = FindNode(null, cid);
                     LoadSubject(cid, false);
                     this.subjectShowPanel1.FindSubjectAndShowBySubjectId(sid);
                 }
@@ -1206,6 +1213,10 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
+                if (!this._loadingHistory)
+                {
+                    this.LoadTestHistory(TypeConvert.ToInt(e.Node.Tag), 0);
+                }
                 // The mode selection panel is offered only for leaf chapters found in tblChapter,
                 // and not while history or search is loading. Any other selection hides it.
                 if (!this._loadingHistory && e.Node.Nodes.Count == 0 && tblChapter != null && tblChapter.Select("Id=" + e.Node.Tag.ToString()).Length > 0)

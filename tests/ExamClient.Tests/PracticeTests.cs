@@ -272,10 +272,11 @@ namespace ExamClient.Tests
                     Click(TestEnv.Field<KryptonButton>(f, "btnShowAnswer"), false);
                     return f.DialogResult;
                 };
-                // The search link sits in panChapter, which the code never shows, so its handler is called.
-                TestEnv.Call(test, "lnkSearchSubject_LinkClicked", TestEnv.Field<KryptonLinkLabel>(test, "lnkSearchSubject"), EventArgs.Empty);
-                TestEnv.Pump(50);
+                Click(TestEnv.Field<KryptonLinkLabel>(test, "lnkSearchSubject"));
                 Assert.Equal(100104, test.SubjectShowPanel.GetCurSubjectInPanelView().SubjectId);
+                // The hit's chapter is selected in the practice panel's tree, without offering the mode choice.
+                Assert.Equal("第一章 总论", TestEnv.Field<CLTreeView>(test, "tlChapter").SelectedNode.Text);
+                Assert.False(TestEnv.Field<KryptonPanel>(test, "panSelectMode").Visible);
             }
         }
 
@@ -305,12 +306,60 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void RedoClearsMyAnswersOfTheCourse()
+        public void RedoClearsMyAnswersOfTheSelectedChapterOnly()
         {
             using (TestEnv env = new TestEnv())
             using (Dialogs d = new Dialogs(DialogResult.OK))
             {
                 TestPanel test = StartChapter(env, 0);
+                Answer(test, 100101, "A");
+                Answer(test, 100106, "A");
+                d.Answer = f => DialogResult.Yes;
+                Click(TestEnv.Field<KryptonLinkLabel>(test, "lnkReTest"));
+                Assert.True(d.Saw("确定清除章节“第一章 总论”下所有题目的答题记录吗？"));
+                Assert.Equal(new[] { 100106 }, env.Local.ExecuteDataTable("select SubjectId from SubjectHistory where MyAnswer is not null").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray());
+            }
+        }
+
+        [Fact]
+        public void PickingAChapterInThePracticeTreeLoadsItAndOffersPracticeOrExam()
+        {
+            using (TestEnv env = new TestEnv())
+            using (new Dialogs(DialogResult.OK))
+            {
+                TestPanel test = StartChapter(env, 0);
+                Answer(test, 100101, "A");
+                Answer(test, 100109, "A");
+                Click(TestEnv.Field<KryptonButton>(test.SubjectShowPanel, "btnMoveFirst"));
+                CLTreeView tree = TestEnv.Field<CLTreeView>(test, "tlChapter");
+                tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                TestEnv.Pump(50);
+                KryptonPanel mode = TestEnv.Field<KryptonPanel>(test, "panSelectMode");
+                Assert.True(mode.Visible);
+                Assert.Equal("当前章节：第一节 会计等式", TestEnv.Field<KryptonLabel>(test, "lblCourseTitleForSelect").Text);
+                Click(TestEnv.Field<KryptonButton>(test, "btnTestMode"));
+                Assert.False(mode.Visible);
+                // The chapter is loaded with my answers and resumes before the first unanswered question.
+                Assert.Equal(100109, test.SubjectShowPanel.GetCurSubjectInPanelView().SubjectId);
+                // A chapter with sub-chapters is only a grouping: no mode choice.
+                tree.SelectedNode = tree.Nodes[1];
+                TestEnv.Pump(50);
+                Assert.False(mode.Visible);
+            }
+        }
+
+        [Fact]
+        public void RedoWithoutAChapterClearsMyAnswersOfTheCourse()
+        {
+            using (TestEnv env = new TestEnv())
+            using (Dialogs d = new Dialogs(DialogResult.OK))
+            {
+                env.SyncBaseData();
+                frmMain main = env.EnterCourse(1001);
+                // 继续上次练习 with no practice stored yet: no chapter is selected.
+                Click(TestEnv.Field<KryptonLinkLabel>(TestEnv.Field<MyCenterPanel>(main, "panMyCenter"), "lnkContinue"));
+                TestPanel test = TestEnv.Field<TestPanel>(main, "panTest");
+                Assert.Null(TestEnv.Field<CLTreeView>(test, "tlChapter").SelectedNode);
                 Answer(test, 100101, "A");
                 Answer(test, 100102, "A");
                 d.Answer = f => DialogResult.Yes;
