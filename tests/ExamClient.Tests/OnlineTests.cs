@@ -60,7 +60,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void UpdateMenuSaysTheClientIsCurrent()
+        public void UpdateMenuSaysTheClientIsCurrentAndANewerServerVersionStartsTheUpdater()
         {
             using (TestEnv env = new TestEnv())
             using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -72,6 +72,16 @@ namespace ExamClient.Tests
 
                 Assert.True(d.Saw("您已安装最新的客户端！"));
                 Assert.False(main.IsDisposed);
+
+                // A server version newer than version.xml's: updateapp.exe is started and the form closes for it.
+                env.Server().ExecuteNonQuery("update ServerSetting set SetValue='2030-01-01' where SetKey='VersionDate'");
+                TestEnv.Call(main, "ShowOptionMenu", Point.Empty);
+                ClickMenu(TestEnv.Field<KryptonContextMenu>(main, "cm"), "在线更新");
+
+                Assert.True(d.Saw("检测到刷题助手有新版本发布"));
+                Assert.False(d.Saw("检测新版本出错"));
+                Assert.True(main.IsDisposed);
+                Assert.Equal(DialogResult.Retry, main.DialogResult);
             }
         }
 
