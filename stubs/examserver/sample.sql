@@ -69,7 +69,11 @@ INSERT INTO CusSetting (Name, Value) VALUES
     ('defaulttime', '120'),
     ('pm_exam_time', '60'),
     ('subjectpagesize', '10'),
-    ('testpagesize', '10');
+    ('testpagesize', '10'),
+    -- The mail server (MailSender): the stand-in SMTP server on this machine, see README.md.
+    ('SmtpHost', 'localhost'),
+    ('SmtpPort', '2525'),
+    ('SmtpFrom', 'service@example.com');
 
 -- The one server host: this machine. For the SQLite stand-in the address is the folder of examserver.db,
 -- relative to the program folder (as RemoteHost in App.config); empty user = the configured one.

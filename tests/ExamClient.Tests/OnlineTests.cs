@@ -5,12 +5,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.BLLClient;
@@ -296,56 +299,80 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void ForgottenPasswordIsResetOnTheServerAndTheMailGoesToTheSmtpHost()
+        public void ForgottenPasswordIsMailedByTheMailServerAndLogsTheMemberIn()
         {
-            // The SMTP host the settings name: a socket on this machine that takes the connection and hangs up.
-            bool mailed = false;
-            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+            // The mail server's stand-in (README.md) on a free port, which the server's settings name.
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            StringBuilder mail = new StringBuilder();
+            Process smtp = new Process();
+            smtp.StartInfo = new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            smtp.OutputDataReceived += (s, e) => { lock (mail) mail.AppendLine(e.Data); };
             smtp.Start();
-            smtp.BeginAcceptTcpClient(ar =>
+            smtp.BeginOutputReadLine();
+            try
             {
-                using (TcpClient client = smtp.EndAcceptTcpClient(ar))
+                Assert.True(TestEnv.WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }));
+                string mailed = null;
+                using (TestEnv env = new TestEnv())
+                using (Dialogs d = new Dialogs(f =>
                 {
-                    mailed = true;
+                    if (f is MemberForm)
+                        return Later(f, delegate
+                        {
+                            Click(TestEnv.Field<KryptonLinkLabel>(f, "lblForgetPassword"));
+                            TestEnv.WaitFor(() => { lock (mail) return (mailed = NewPasswordIn(mail.ToString())) != null; });
+                            Login(f, "chen", mailed ?? "");
+                            if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                        });
+                    if (f is frmForgetPasswordByEMail)
+                        return Later(f, delegate
+                        {
+                            TestEnv.Field<KryptonTextBox>(f, "txtUserName").Text = "chen";
+                            TestEnv.Field<KryptonTextBox>(f, "txtEMail").Text = "other@example.com";
+                            TestEnv.Field<KryptonButton>(f, "btnEnter").PerformClick();
+                            TestEnv.Field<KryptonTextBox>(f, "txtEMail").Text = "chen@example.com";
+                            TestEnv.Field<KryptonButton>(f, "btnEnter").PerformClick();
+                            if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                        });
+                    return DialogResult.OK;
+                }))
+                {
+                    int id = new CustomerRHelper().CreateNewCustomer("chen", "old", "chen@example.com", "", "", "M2");
+                    env.Server().ExecuteNonQuery("update CusSetting set Value=@p0 where Name='SmtpPort'", port.ToString());
+                    frmMain main = env.NewMain(true);
+                    env.WaitOnline();
+
+                    ClickMemberMenu(main);
+
+                    Assert.True(d.Saw("用户名与注册邮箱不符。"));
+                    Assert.True(d.Saw("新密码已发送到您的邮箱，请查收。"));
+                    Assert.NotNull(mailed);
+                    Assert.Contains("chen@example.com", mail.ToString());
+                    Assert.Equal(id, LoginInformation.LoginUserId);
                 }
-            }, null);
-            using (TestEnv env = new TestEnv())
-            using (Dialogs d = new Dialogs(f =>
-            {
-                if (f is MemberForm)
-                    return Later(f, delegate
-                    {
-                        Click(TestEnv.Field<KryptonLinkLabel>(f, "lblForgetPassword"));
-                        f.DialogResult = DialogResult.Cancel;
-                    });
-                if (f is frmForgetPasswordByEMail)
-                    return Later(f, delegate
-                    {
-                        TestEnv.Field<KryptonTextBox>(f, "txtUserName").Text = "chen";
-                        TestEnv.Field<KryptonTextBox>(f, "txtEMail").Text = "other@example.com";
-                        TestEnv.Field<KryptonButton>(f, "btnEnter").PerformClick();
-                        TestEnv.Field<KryptonTextBox>(f, "txtEMail").Text = "chen@example.com";
-                        TestEnv.Field<KryptonButton>(f, "btnEnter").PerformClick();
-                        f.DialogResult = DialogResult.Cancel;
-                    });
-                return DialogResult.OK;
-            }))
-            {
-                new CustomerRHelper().CreateNewCustomer("chen", "old", "chen@example.com", "", "", "M2");
-                CusSettingHelper settings = new CusSettingHelper();
-                settings.SetValue("SmtpHost", "127.0.0.1");
-                settings.SetValue("SmtpPort", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
-                settings.SetValue("SmtpFrom", "service@example.com");
-                frmMain main = env.NewMain(true);
-                env.WaitOnline();
-
-                ClickMemberMenu(main);
-                smtp.Stop();
-
-                Assert.True(d.Saw("用户名与注册邮箱不符。"));
-                Assert.Equal(CustomerRHelper.WrongPassword, new CustomerRHelper().CustomerLogin("chen", "old"));
-                Assert.True(mailed);
             }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
+            }
+        }
+
+        /// <summary>The new password in the reset mail that the mail server printed, its base64 body decoded; null before it came.</summary>
+        private static string NewPasswordIn(string printed)
+        {
+            Match body = Regex.Match(printed, "\\r?\\n\\r?\\n(?<body>[A-Za-z0-9+/=\\r\\n]+?)-+ END MESSAGE");
+            if (!body.Success) return null;
+            string text = Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(body.Groups["body"].Value, "\\s", "")));
+            Match m = Regex.Match(text, "：([0-9A-Z]{8})，");
+            return m.Success ? m.Groups[1].Value : null;
         }
 
         [Fact]
