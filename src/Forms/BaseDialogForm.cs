@@ -484,6 +484,7 @@ namespace TALVITOR.ExamClient.Forms
             //转换为屏幕工作区
             WorkAreaRectangle = Screen.GetWorkingArea(WorkAreaRectangle);
             Invalidate();
+            base.Show();
         }
         #endregion
 
@@ -893,7 +894,7 @@ namespace TALVITOR.ExamClient.Forms
             bool bInvalidateNeeded = false;
             // check the mouse position in on Close Button or not
             if ((mea.X > CloseBitmapLocation.X && mea.X < CloseBitmapLocation.X + CloseBitmapSize.Width
-                && mea.Y > CloseBitmapLocation.Y && mea.Y < CloseBitmapLocation.Y + CloseBitmapSize.Height) && CloseClickable)
+                && mea.Y > CloseBitmapLocation.Y && mea.Y < CloseBitmapLocation.Y + CloseBitmapSize.Height) && CloseClickable && bDrawCloseButton)
             {
                 // State and cursor only change when the mouse moves into a new region, which
                 // avoids a repaint on every move.
@@ -1188,9 +1189,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     MinClick(this, new EventArgs());
                 }
-                // This goes through the shadowing setter, which keeps the tracked state in step
-                // with the base window.
-                WindowState = FormWindowState.Minimized;
+                // This sets the base window only, so the tracked state is kept for when the
+                // window is restored.
+                base.WindowState = FormWindowState.Minimized;
             }
             else if (bIsMouseOverMax)
             {
