@@ -521,6 +521,7 @@ namespace TALVITOR.ExamClient.Forms
         public new void Show()
         {
             WorkAreaRectangle = Screen.GetWorkingArea(WorkAreaRectangle);
+            base.Show();
             Invalidate();
         }
 
@@ -541,6 +542,9 @@ namespace TALVITOR.ExamClient.Forms
             minBitmap = minBmp;
             maxBitmap = maxBmp;
             optionBitmap = optionBmp;
+            this.userBitmap = userBitmap;
+            this.userBitmap.MakeTransparent(transparencyColor);
+            UserBitmapSize = new Size(this.userBitmap.Width, this.userBitmap.Height);
             closeBitmap.MakeTransparent(transparencyColor);
             minBitmap.MakeTransparent(transparencyColor);
             maxBitmap.MakeTransparent(transparencyColor);
