@@ -210,9 +210,9 @@ namespace TALVITOR.ExamClient.Forms
                 ctl.Width = 330;
             }
 
-            // Scroll offsets are added because AutoScroll child locations are relative to the
+            // Scroll offsets are subtracted because AutoScroll child locations are relative to the
             // visible area; without them tiles placed while scrolled would drift.
-            ctl.Location = new Point(10 + col * (ctl.Width+5) + this.HorizontalScroll.Value, 10 + row * (ctl.Height + 10) + this.VerticalScroll.Value);
+            ctl.Location = new Point(10 + col * (ctl.Width+5) - this.HorizontalScroll.Value, 10 + row * (ctl.Height + 10) - this.VerticalScroll.Value);
             
             if (isNew)
             {
@@ -242,7 +242,7 @@ namespace TALVITOR.ExamClient.Forms
                     }
 
                     // After removing the tile, remaining visible children are re-laid by their new
-                    // position; scroll offsets are not applied here, unlike BuildByCourseItem.
+                    // position; scroll offsets are applied here as in BuildByCourseItem.
                     this.Controls.Remove(ctl);
                     for (int i = 0; i < this.Controls.Count; i++)
                     {
@@ -261,7 +261,7 @@ namespace TALVITOR.ExamClient.Forms
                                 tmpctl.Width = 330;
                             }
 
-                            tmpctl.Location = new System.Drawing.Point(10 + col * (tmpctl.Width + 5), 10 + row * (tmpctl.Height + 10));
+                            tmpctl.Location = new System.Drawing.Point(10 + col * (tmpctl.Width + 5) - this.HorizontalScroll.Value, 10 + row * (tmpctl.Height + 10) - this.VerticalScroll.Value);
                         }
                     }
                     _itemcount--;
@@ -327,7 +327,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             else
             {
-                return new Point(10 + col * (width + 5), 10 + row * (this.Controls[0].Height + 10));
+                return new Point(10 + col * (width + 5) - this.HorizontalScroll.Value, 10 + row * (this.Controls[0].Height + 10) - this.VerticalScroll.Value);
             }
         }
 
