@@ -116,6 +116,8 @@ namespace TALVITOR.ExamClient.Forms
                 if (value.Length > 0)
                 {
                     Edit.ForeColor = Color.Black;
+                    if (_passwordChar && !value.Equals(_textHint))
+                        Edit.PasswordChar = '*';
                 }
                 else
                 {
@@ -161,15 +163,15 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                // Masking is switched on only when the hint is cleared, so the hint itself is
+                // Masking is switched on after any hint is cleared, so the hint itself is
                 // never shown as asterisks.
                 if (_textHint.Length > 0 && Edit.Text.Equals(_textHint))
                 {
-                    if (_passwordChar)
-                        Edit.PasswordChar = '*';
                     Edit.Text = string.Empty;
                     Edit.ForeColor = Color.Black;
                 }
+                if (_passwordChar)
+                    Edit.PasswordChar = '*';
                 Invalidate();
             }
             catch
