@@ -411,7 +411,7 @@ namespace TALVITOR.ExamClient.Forms
                 DataRow[] refreshRows = this.tblChapter.Select(wipSql, string.Empty);
                 foreach (DataRow row in refreshRows)
                 {
-                    TreeNode node = this.FindNode(this.tlChapter.TopNode, TALVITOR.Utility.TypeConvert.ToInt(row["ChapterID"]));
+                    TreeNode node = this.FindNode(this.tlChapter.Nodes[0], TALVITOR.Utility.TypeConvert.ToInt(row["ChapterID"]));
                     if (node != null)
                     {
                         node.Text = row["ChapterName"].ToString();
