@@ -65,11 +65,13 @@ namespace TALVITOR.ExamClient.Forms
             _pageIndex = 0;
 
             // With no list, a page size of zero or less, or rows that fit on one page, there is a
-            // single page and the navigator stays hidden; in this branch no page is loaded here.
+            // single page and the navigator stays hidden; every row is loaded as that page.
             if (tblList == null || _pageSize <= 0 || tblList.Rows.Count <= _pageSize)
             {
                 panPageNavigate.Visible = false;
                 _pageCount = 1;
+                if (tblList != null)
+                    LoadCurPageSubjuectList(0, tblList.Rows.Count - 1);
                 return;
             }
             else {
