@@ -1719,7 +1719,7 @@ namespace TALVITOR.ExamClient.Forms
             while (this.wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
-                if (cnt > 1000)
+                if (++cnt > 1000)
                 {
                     break;
                 }
