@@ -197,7 +197,7 @@ namespace TALVITOR.ExamClient.Forms
                     }
                     break;
                 case Entity.SubjectType.Check:
-                    if (_myanswer == "对")
+                    if (_myanswer.TrimEnd('、') == "对")
                     {
                         (lstAnswer[0] as KryptonCheckButton).Checked = true;
                     }
@@ -426,6 +426,7 @@ namespace TALVITOR.ExamClient.Forms
             this.Controls.Add(this.btnWriteLog);
             this.Controls.Add(this.btnRemember);
             this.Controls.Add(this.btnShowAnswer);
+            this.Controls.Add(this.btnRedo);
         }
 
         /// <summary>
