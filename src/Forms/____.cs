@@ -211,7 +211,7 @@ namespace TALVITOR.ExamClient.Forms {
                 newItem = this.Controls[alList.Count] as SubjectShowItem;
                 newItem.ShowAnswer = false;
                 // A recycled item must lose its NeedClear mark, or a later ClearNeedClearItems
-                // would hide it again. AddTitleItem does not reset this flag.
+                // would hide it again. AddTitleItem resets this flag as well.
                 newItem.NeedClear=false;
                 isNewItem = false;
             } else {
@@ -261,6 +261,7 @@ namespace TALVITOR.ExamClient.Forms {
             if (alList.Count < this.Controls.Count) {
                 newItem = this.Controls[alList.Count] as SubjectShowItem;
                 newItem.ShowAnswer = false;
+                newItem.NeedClear = false;
                 isNewItem = false;
             } else {
                 newItem = new SubjectShowItem();
@@ -429,6 +430,7 @@ namespace TALVITOR.ExamClient.Forms {
             }
             this.Controls.Remove(C);
             alList.RemoveAt(index);
+            RedrawItemList(false);
         }
 
         [DebuggerStepThrough()]
