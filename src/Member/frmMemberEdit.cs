@@ -86,7 +86,9 @@ namespace TALVITOR.ExamClient.Member
             }
             catch
             {
-
+                AppFun.ShowErrorMessage("读取个人信息失败,请稍后再试.", "编辑个人信息");
+                this.Close();
+                this.Dispose();
             }
         }
 
