@@ -572,7 +572,14 @@ namespace TALVITOR.ExamClient.Paper
             if (_useTotalSecond >= _papertotalSecond)
             {
                 this.timer.Enabled = false;
-                SumitExam();
+                try
+                {
+                    SumitExam();
+                }
+                catch
+                {
+                    AppFun.ShowErrorMessage("试卷提交失败，请检测网络后重试！", "试卷提交");
+                }
             }
         }
         #endregion 触发timer等待事件
@@ -932,6 +939,10 @@ namespace TALVITOR.ExamClient.Paper
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && timer != null)
+            {
+                timer.Dispose();
             }
             base.Dispose(disposing);
         }
