@@ -82,7 +82,7 @@ namespace TALVITOR.ExamClient.Subject {
             btnClose.TabIndex = 82;
             btnClose.Values.Text = PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(26724);
 
-            btnEnter.DialogResult = DialogResult.Yes;
+            btnEnter.DialogResult = DialogResult.None;
             btnEnter.Location = new Point(89, 337);
             btnEnter.Name = PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(14550);
             btnEnter.OverrideDefault.Back.Image = Properties.Resources.button_01;
