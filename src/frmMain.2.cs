@@ -732,7 +732,7 @@ namespace TALVITOR.ExamClient
                     Program.IsOnline = true;
 
                     //自动检查程序是否需要更新
-                    CheckAppVersion(true);
+                    this.Invoke((MethodInvoker)delegate { CheckAppVersion(true); });
                     // CheckAppVersion may have closed and disposed the form for an update, so
                     // nothing further may touch it.
                     if (this.IsDisposed)
