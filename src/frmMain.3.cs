@@ -575,10 +575,11 @@ namespace TALVITOR.ExamClient
                     // Rows.Find.
                     tblSubjectFullInfo.PrimaryKey = new DataColumn[] { tblSubjectFullInfo.Columns["SubjectId"] };
                     string tmpmsg = string.Empty;
-                    // The message text is built on the UI thread through a synchronous Invoke.
-                    this.Invoke(new EventHandler(delegate(object sender, EventArgs e)
+                    int rowCount = tblSubjectFullInfo.Rows.Count;
+                    // The message text is built on the UI thread through a posted BeginInvoke.
+                    this.BeginInvoke(new EventHandler(delegate(object sender, EventArgs e)
                     {
-                        tmpmsg = string.Format("共{0}个题目", tblSubjectFullInfo.Rows.Count);
+                        tmpmsg = string.Format("共{0}个题目", rowCount);
                     }));
                     //开启线程开始下载
                     if (this.dalupdatesubject == null)
@@ -631,11 +632,14 @@ namespace TALVITOR.ExamClient
                         downloadingFullInfo = false;
                         WaitHandle.WaitAll(finishEvent);
 
-                        this.Invoke(new EventHandler(delegate(object sender, EventArgs e)
+                        // The message shows over the full progress dialog, which closes once it
+                        // is answered.
+                        tmpEventHandler = new EventHandler(delegate(object sender, EventArgs e)
                         {
                             AppFun.ShowInformationMessage("题库文字、声音、图片下载并完成",
                                 "完成下载");
-                        }));
+                            DownloadSubjectFullInfoComplete();
+                        });
                     }
                     catch
                     {
@@ -656,7 +660,7 @@ namespace TALVITOR.ExamClient
                         }
                         // Completion handling runs on the UI thread even when the downloads fail,
                         // because it sits in finally.
-                        this.Invoke(tmpEventHandler);
+                        this.BeginInvoke(tmpEventHandler);
                     }
                     if (this.panTest != null)
                     {//修复患者下面缺少题目列表
@@ -675,12 +679,14 @@ namespace TALVITOR.ExamClient
                 }
                 catch (Exception oex)
                 {
-                    this.StopProcessWaitDialog();
+                    this.BeginInvoke(new MethodInvoker(this.StopProcessWaitDialog));
                     AppFun.ShowErrorMessage("题目文字、声音、图片下载出现错误!", "同步");
                 }
                 finally
                 {
-                    this.StopProcessWaitDialog();
+                    // Once the download has started, the completion handler closes the dialog.
+                    if (!downloadingSubject)
+                        this.BeginInvoke(new MethodInvoker(this.StopProcessWaitDialog));
                 }
             }
         }
@@ -718,7 +724,11 @@ namespace TALVITOR.ExamClient
                                 {
                                     // Rows.Find needs the primary key that was set on SubjectId at
                                     // 516. Without that key, Find throws.
-                                    DataRow drow = tblsubjectsimple.Rows.Find(dr["SubjectId"]);
+                                    DataRow drow;
+                                    lock (lockEditRow)
+                                    {
+                                        drow = tblsubjectsimple.Rows.Find(dr["SubjectId"]);
+                                    }
                                     if (drow != null)
                                     {
                                         // Several workers write into the same shared DataTable, so

@@ -60,9 +60,9 @@ namespace TALVITOR.ExamClient
                             // what ends the loop once all rows are done. If a row's download
                             // throws, the flag stays set and the catch below ends this worker.
                             lock (lockEditRow) dr[ClientDataExchange.FieldDownloadFullInfoFlag] = string.Empty;
-                            // Marshals onto the UI thread and blocks until it runs: the progress
-                            // dialog counts the question off its chapter.
-                            Invoke(new EventHandler(delegate
+                            // Posts onto the UI thread without waiting: the progress dialog
+                            // counts the question off its chapter.
+                            BeginInvoke(new EventHandler(delegate
                             {
                                 if (waitform_process != null && !waitform_process.IsDisposed) waitform_process.DownloadSubjectSuccess(chapterId);
                             }));
