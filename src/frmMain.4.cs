@@ -633,6 +633,9 @@ namespace TALVITOR.ExamClient
                                 // Type 2 centres horizontally; for example a 1000 wide form and a
                                 // 396 wide image give (1000 - 396) / 2 = 302, and results of 50 or
                                 // less fall back to 200.
+                                this.Invoke(new EventHandler(
+                                    delegate
+                                    {
                                 if (picAD.Size.Height == 0)
                                 {
                                     CusSettingHelper dalSetting = new CusSettingHelper();
@@ -675,6 +678,7 @@ namespace TALVITOR.ExamClient
                                 {
                                     picAD.Cursor = Cursors.Default;
                                 }
+                                    }));
                                 #endregion
                             }
                         }
