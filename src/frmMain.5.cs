@@ -34,7 +34,7 @@ namespace TALVITOR.ExamClient
             if (!this.Visible) return;
             // Once the "no information" text is set, later ticks return here. The feed therefore
             // stops until something else changes the label.
-            if (this.lblSystemMsg.Text.StartsWith("模拟中心")) return;
+            if (this.lblSystemMsg.Text.StartsWith("模拟中心<")) return;
             
             // 如果正在显示用户模拟测试记录，则不刷新列表
             if (this.lblSystemMsg.Text.StartsWith("用户模拟日志"))
