@@ -379,6 +379,31 @@ namespace ExamClient.Tests
         }
 
         [Fact]
+        public void ExamWhoseSubmitFailsWhenTheTimeIsUpSaysSo()
+        {
+            using (TestEnv env = Enter())
+            using (Dialogs d = new Dialogs(Answer(f =>
+            {
+                frmSimulationExam exam = f as frmSimulationExam;
+                if (exam == null)
+                    return;
+                TestEnv.Field<Timer>(exam, "timer").Enabled = false;
+                for (int s = 1; s <= 60; s++)
+                    TestEnv.Call(exam, "timer_Tick", null, EventArgs.Empty);
+            })))
+            {
+                Paper(env, "卷甲");
+                env.Local.ExecuteNonQuery("update Paper set Minutes = 1");
+                env.Local.ExecuteNonQuery("create trigger NoSubmit before update of Score on Paper begin select raise(abort, 'full'); end");
+                ClickGrid(Module2(env), "grid", "coplist", 0);
+                Done();
+
+                Assert.True(d.Saw("MessageBoxForm:试卷提交:试卷提交失败"));
+                Assert.Equal(DBNull.Value, env.Scalar("select ExamDate from Paper"));
+            }
+        }
+
+        [Fact]
         public void FailedBuildStartsNoExam()
         {
             using (TestEnv env = Enter())

@@ -379,8 +379,9 @@ namespace ExamClient.Tests
         public void MemberEditsTheProfileAndChangesThePasswordAfterTheOldOneIsChecked()
         {
             int opened = 0;
+            char masked = '\0';
             using (TestEnv env = new TestEnv())
-            using (Dialogs d = new Dialogs(f => !(f is frmMemberEdit) ? DialogResult.OK : Later(f, delegate
+            using (Dialogs d = new Dialogs(f => !(f is frmMemberEdit) || opened == 2 ? DialogResult.OK : Later(f, delegate
             {
                 if (++opened == 1)
                 {
@@ -394,6 +395,7 @@ namespace ExamClient.Tests
                     TestEnv.Field<KryptonRadioButton>(f, "rgChangePassword").Checked = true;
                     TestEnv.Field<CLEdit>(f, "txtPassword").Text = "new1";
                     TestEnv.Field<CLEdit>(f, "txtPassword1").Text = "new1";
+                    masked = TestEnv.Field<CLEdit>(f, "txtPassword").Edit.PasswordChar;
                     EnterWith(f, "txtOldPassword", "bad");
                     EnterWith(f, "txtOldPassword", "old");
                 }
@@ -413,6 +415,12 @@ namespace ExamClient.Tests
                 Assert.Equal("13800138000", row["Telephone"]);
                 Assert.Equal("zhao.new@example.com", row["EMail"]);
                 Assert.Equal(id, new CustomerRHelper().CustomerLogin("zhao", "new1"));
+                Assert.Equal('*', masked);
+
+                // A profile that can't be read opens no form that could save it empty.
+                env.Server().ExecuteNonQuery("alter table Customer rename to CustomerGone");
+                ClickMemberMenu(main);
+                Assert.True(d.Saw("读取个人信息失败"));
             }
         }
 
