@@ -550,8 +550,8 @@ namespace TALVITOR.ExamClient
         private void DownloadSubjectFullInfo(object courseId)
         {
             // The same lock as DownloadCourseChapterAndSubject is used, so a full-info download
-            // and a chapter sync never overlap. When 421 calls this inline from the sync method,
-            // the thread already holds the lock and re-enters it.
+            // and a chapter sync never overlap. When DownloadCourseChapterAndSubject calls this
+            // inline, the thread already holds the lock and re-enters it.
             lock (lockDownSubject)
             {
                 ClientDataExchange cde = new ClientDataExchange(DatabaseType.SqlServer, Program.MachineId);
@@ -604,7 +604,7 @@ namespace TALVITOR.ExamClient
                         for (int index = 0; index < MaxThread; index++)
                         {
                             // With fewer rows than threads, the extra slots have no work. Their
-                            // events are set here so WaitAll at 559 does not block on them.
+                            // events are set here so WaitAll below does not block on them.
                             if (index >= iCount)
                             {
                                 autoEvents[index].Set();
@@ -624,11 +624,11 @@ namespace TALVITOR.ExamClient
                         //单线程单独处理修改内容列表
                         ThreadPool.QueueUserWorkItem(new WaitCallback(UpdateSubjectFullInfoIntoDB), finishEvent[0]);
                         // WaitAll returns only after every worker slot has signalled, whether it
-                        // downloaded rows, was skipped at 543, or failed. Each worker sets its
+                        // downloaded rows, was skipped above, or failed. Each worker sets its
                         // event in a finally block, so a failed worker still releases this wait.
                         WaitHandle.WaitAll(autoEvents);
                         // This flag is cleared only after all download workers have signalled. The
-                        // writer queued at 558 is awaited afterwards through finishEvent.
+                        // writer queued above is awaited afterwards through finishEvent.
                         downloadingFullInfo = false;
                         WaitHandle.WaitAll(finishEvent);
 
@@ -722,8 +722,8 @@ namespace TALVITOR.ExamClient
                             {
                                 foreach (DataRow dr in tblsave.Rows)
                                 {
-                                    // Rows.Find needs the primary key that was set on SubjectId at
-                                    // 516. Without that key, Find throws.
+                                    // Rows.Find needs the primary key that DownloadSubjectFullInfo
+                                    // set on SubjectId. Without that key, Find throws.
                                     DataRow drow;
                                     lock (lockEditRow)
                                     {
@@ -758,7 +758,7 @@ namespace TALVITOR.ExamClient
                                                 drow["EntrustPeriod"] = dr["EntrustPeriod"];
                                                 // Level "1" marks a row as filled with its full
                                                 // text, audio and image data. The empty-result path
-                                                // at 680 writes '0' to the database instead.
+                                                // below writes '0' to the database instead.
                                                 drow["Level"] = "1";
 
                                                 drow.EndEdit();
