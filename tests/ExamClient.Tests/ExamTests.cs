@@ -21,7 +21,7 @@ namespace ExamClient.Tests
         private readonly List<Form> opened = new List<Form>();
 
         [Fact]
-        public void J57_ModuleTwoListsThePapersNotTakenAndTaken()
+        public void ModuleTwoListsThePapersNotTakenAndTaken()
         {
             using (TestEnv env = Enter())
             using (new Dialogs(Answer(null)))
@@ -56,7 +56,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J58_CreatePaperWithChosenTypesAndChapters()
+        public void CreatePaperWithChosenTypesAndChapters()
         {
             using (TestEnv env = Enter())
             using (Dialogs d = new Dialogs(Answer(f =>
@@ -94,7 +94,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J59_ChapterExamIsBuiltTakenAndContinued()
+        public void ChapterExamIsBuiltTakenAndContinued()
         {
             using (TestEnv env = Enter())
             using (Dialogs d = new Dialogs(Answer(f =>
@@ -151,7 +151,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J60_TimedExamShowsTheCardTypeCountsNavigationAndClock()
+        public void TimedExamShowsTheCardTypeCountsNavigationAndClock()
         {
             using (TestEnv env = Enter())
             using (new Dialogs(Answer(f =>
@@ -192,7 +192,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J61_SubmitShowsTheResultThenReviewsAndListsThePaperAsTaken()
+        public void SubmitShowsTheResultThenReviewsAndListsThePaperAsTaken()
         {
             string result = null;
             using (TestEnv env = Enter())
@@ -227,7 +227,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J62_TakenPaperIsPractisedViewedAndRetaken()
+        public void TakenPaperIsPractisedViewedAndRetaken()
         {
             List<string> modes = new List<string>();
             using (TestEnv env = Enter())
@@ -263,7 +263,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void J63_DeletePaperFromEitherList()
+        public void DeletePaperFromEitherList()
         {
             using (TestEnv env = Enter())
             using (Dialogs d = new Dialogs(Answer(null)))

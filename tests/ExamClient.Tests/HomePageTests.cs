@@ -28,7 +28,7 @@ namespace ExamClient.Tests
     [Collection("Database")]
     public class HomePageTests
     {
-        // ===== J7 catalogue, J8 search, J9 entering, J11 remove, J12 add tile =====
+        // ===== catalogue, search, entering, remove, add tile =====
 
         [Fact]
         public void CatalogueShowsEachSubclassesCoursesAlsoAfterAResize()
@@ -144,7 +144,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J15 modules, J16 home button =====
+        // ===== modules, home button =====
 
         [Fact]
         public void TitleButtonsSwitchBetweenTheTenModules()
@@ -192,11 +192,11 @@ namespace ExamClient.Tests
                 Assert.False(main.Controls.Find("kryptonCheckButton1", true).Single().Visible);
                 Assert.Equal(0, TestEnv.Field<int>(main, "_curCourseId"));
                 Assert.Equal("刷题助手", main.Text);
-                Assert.Equal("学习公社", home.Text);   // now it opens the site link (J32)
+                Assert.Equal("学习公社", home.Text);   // now it opens the site link
             }
         }
 
-        // ===== J17 option menu, J18 About, J19 clear cache =====
+        // ===== option menu, About, clear cache =====
 
         [Fact]
         public void OptionMenuOffersItsItemsWithTheLinksFromTheSettings()
@@ -257,7 +257,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J24 question file, J25 announcements, J26 image ads, J27 daily goal, J28 medal =====
+        // ===== question file, announcements, image ads, daily goal, medal =====
 
         [Fact]
         public void CourseHelperMenuOffersTheQuestionFile()
@@ -375,7 +375,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J32 support links, J33 closing =====
+        // ===== support links, closing =====
 
         [Fact]
         public void SupportButtonAndSiteLinkCarryTheAddressesFromTheSettings()

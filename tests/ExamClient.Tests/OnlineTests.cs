@@ -32,7 +32,7 @@ namespace ExamClient.Tests
     [Collection("Database")]
     public class OnlineTests
     {
-        // ===== J3 going online, J4 update check, J5 base-data sync, J6 background upload =====
+        // ===== going online, update check, base-data sync, background upload =====
 
         [Fact]
         public void StartGoesOnlineWithinSecondsAndStopsPolling()
@@ -123,7 +123,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J10 buying a course, J13 course sync, J14 full question download =====
+        // ===== buying a course, course sync, full question download =====
 
         [Fact]
         public void BuyingACourseOpensTheRegisterFormAndTheServerRefusesCodeAndTrial()
@@ -247,7 +247,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J20-J22 members, J23 the server host =====
+        // ===== members, the server host =====
 
         [Fact]
         public void MemberRegistersThroughTheMemberFormOnceAnEmptyOrTakenNameIsRefused()
@@ -479,7 +479,7 @@ namespace ExamClient.Tests
             }
         }
 
-        // ===== J43 everyone's notes, J55/J56 module 8 =====
+        // ===== everyone's notes, module 8 =====
 
         [Fact]
         public void EveryonesNotesOnAQuestionArePagedFromTheServer()
