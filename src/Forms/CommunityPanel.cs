@@ -710,11 +710,11 @@ namespace TALVITOR.ExamClient.Forms
                     // nothing but still commit.
                     if (_selectType == (int)CommunityType.Collect)
                     {
-                        dalHelper.DoDeleteWrongSubject(iSubjectId);
+                        dalHelper.DoDeleteCollectSubject(iSubjectId);
                     }
                     else if (_selectType == (int)CommunityType.Wrong)
                     {
-                        dalHelper.DoDeleteCollectSubject(iSubjectId);
+                        dalHelper.DoDeleteWrongSubject(iSubjectId);
                     }
                     else if (_selectType == (int)CommunityType.Remember)
                     {
